@@ -1,0 +1,709 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using System.Text;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Resources;
+using System.Globalization;
+using System.Xml.Serialization;
+
+namespace VerbsTest
+{
+    public partial class EditCollForm : Form
+    {
+        Form1 _myParent;
+        verbCollection _localVerbCollection;
+        ResourceManager LocRM;
+        ResourceManager EngRM;
+        ResourceManager SkRM;
+        string _language = "sk-SK";
+        string helpPath = "";
+        string _status = "Active selection verbs count: ";
+        SortOrder directionToSort;
+
+        qCollections _myLocallCollection;
+
+        public verbCollection LocalVerbCollection
+        {
+            get { return _localVerbCollection; }
+            set { _localVerbCollection = value; }
+        }
+
+
+        public qCollections MyLocallCollection
+        {
+            get { return _myLocallCollection; }
+            set { _myLocallCollection = value; }
+        }
+
+        //button X disabled
+        private const int WS_SYSMENU = 0x00080000;
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams x = base.CreateParams;
+                // Clearing WS_SYSMENU removes the title bar's system menu and close box, so the
+                // form closes only through its own buttons.
+                x.Style &= ~WS_SYSMENU;
+                return x;
+
+
+
+            }
+        }
+
+        public EditCollForm(System.Windows.Forms.Form _parent)
+        {
+            _myParent = (Form1)_parent;
+
+            helpPath = Application.StartupPath;
+
+            // Without a saved language the form falls back to English; every language other than
+            // "en" uses the Slovak resources.
+            if (VerbsTest.Properties.Settings.Default.ApLang != null)
+            {
+                _language = VerbsTest.Properties.Settings.Default.ApLang.ToString();
+            }
+            else
+            {
+                _language = "en";
+            }
+
+            // Both cultures are set before InitializeComponent so the designer's localized
+            // resources load in the chosen language.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_language);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_language);
+
+            SkRM = new ResourceManager("VerbsTest.Verbs_SK", this.GetType().Assembly);
+            EngRM = new ResourceManager("VerbsTest.Verbs_EN", this.GetType().Assembly);
+
+            if (_language == "en")
+            {
+                LocRM = EngRM;
+            }
+            else
+                LocRM = SkRM;
+
+            InitializeComponent();
+        }
+
+
+        private void EditCollForm_Load(object sender, EventArgs e)
+        {
+
+            // Works on the parent's set object directly, not on a copy, so changes show in the
+            // parent before they are saved.
+            _myLocallCollection = _myParent.MyCollection;
+
+            LoadLocalCollections();
+
+            _status = LocRM.GetString("_status", Thread.CurrentThread.CurrentCulture);
+
+            toolTip1.SetToolTip(button8, LocRM.GetString("_btn7Tip", Thread.CurrentThread.CurrentCulture));
+            
+            dataGridView1.AutoGenerateColumns = false;
+        }
+
+
+        /// <summary>
+        /// Index 0 of each combo box is a placeholder, and set names follow in the order of coll;
+        /// the handlers depend on index 0 not being a set.
+        /// </summary>
+        public void LoadLocalCollections()
+        {
+            CollectionComboBox.Items.Clear();
+            EditComboBox.Items.Clear();
+
+
+            CollectionComboBox.Items.Add(LocRM.GetString("_allVerbs", Thread.CurrentThread.CurrentCulture));
+            EditComboBox.Items.Add(LocRM.GetString("_selectColl", Thread.CurrentThread.CurrentCulture));
+
+            foreach (qCollectionsColl _coll in _myLocallCollection.coll)
+            {
+                CollectionComboBox.Items.Add(_coll.name);
+                EditComboBox.Items.Add(_coll.name);
+            }
+
+            // Setting the index raises SelectedIndexChanged on the collection box, which binds the
+            // grid to the full verb list.
+            CollectionComboBox.SelectedIndex = 0;
+            EditComboBox.SelectedIndex = 0;
+        }
+
+        private void CollectionComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBox _localComboBox = (ComboBox)sender;
+
+            // Index 0 is the "all verbs" entry; any other index names a set, shown sorted by
+            // infinitive and read-only for deleting verbs.
+            if (_localComboBox.SelectedIndex != 0)
+            {
+
+                string _selectedItem = _localComboBox.SelectedItem.ToString();
+
+                VerbBindingSource.DataSource = FilterCollection(_selectedItem);
+                VerbBindingSource.DataMember = "verb";
+
+                dataGridView1.DataSource = VerbBindingSource;
+
+                // Deleting verbs works only from the full list and removing from a set only from a
+                // set view, so the two buttons are switched opposite to each other.
+                button3.Enabled = false;
+                button2.Enabled = true;
+
+                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+
+                SetColl();
+                
+                dataGridView1.AllowUserToAddRows = false;
+
+            }
+            else 
+            {
+                // Binds the parent's own verb list, so edits and deletions here change the
+                // parent's list directly.
+                _localVerbCollection = _myParent.MyVerbCollection;
+
+                VerbBindingSource.DataSource = _localVerbCollection;
+                VerbBindingSource.DataMember = "verb";
+
+                dataGridView1.DataSource = VerbBindingSource;
+
+                button3.Enabled = true;
+                button2.Enabled = false;
+
+                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+
+                SetColl();
+
+
+                dataGridView1.AllowUserToAddRows = false;
+            }
+        }
+
+        /// <summary>
+        /// Builds a new verbCollection that holds the parent's verb objects for each id in the
+        /// named set, so edits in the grid reach the originals.
+        /// </summary>
+        verbCollection FilterCollection(string _collName) 
+        { 
+        
+            verbCollection _returnCollection = new verbCollection();
+
+            // Single throws if no set or more than one set has this name, so set names must be
+            // unique; the null test below never sees a missing set.
+            qCollectionsColl _activeCollection = _myLocallCollection.coll.Single(a => a.name == _collName);
+
+            _returnCollection.verb = new List<verbCollectionVerb>();
+
+            if (_activeCollection != null && _activeCollection.ArrayOfInt != null)
+            {
+                for (int i = 0; i < _activeCollection.ArrayOfInt.Count(); i++)
+                {
+                    try
+                    {
+                        // Single throws when an id in the set has no verb, or matches more than
+                        // one, so a set that still lists a deleted verb's id fails here and the
+                        // rethrow passes the exception on.
+                        verbCollectionVerb _localVerb = _myParent.MyVerbCollection.verb.Single(a => a.id == _activeCollection.ArrayOfInt[i]);
+
+                        if (_localVerb != null)
+                        {
+                            _returnCollection.verb.Add(_localVerb);
+                        }
+                    }
+                    catch(Exception)
+                    {
+                        throw;
+                    }
+                }
+            }
+
+            // Lists of zero or one verb are already in order.
+            if (_returnCollection.verb.Count() > 1)
+            {
+                _returnCollection.verb = _returnCollection.verb.OrderBy(a => a.infinitive).ToList();
+            }
+
+            return _returnCollection;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            bool boo = true;
+
+            int count = 0;
+
+            // Index 0 is the placeholder, so a target set has to be chosen before verbs are added.
+            if (EditComboBox.SelectedIndex > 0)
+            {
+                string _collectionName = EditComboBox.SelectedItem.ToString();
+
+                qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+
+
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    if (row.Selected)
+                    {
+                        if (row.Cells[0].Value != null)
+                        {
+
+                            int intId = Convert.ToInt32(row.Cells[0].Value);
+
+                            boo = true;
+
+                            // An id already in the set is skipped, so the set never holds
+                            // duplicates and count covers only verbs actually added.
+                            foreach (int intVal in collItem.ArrayOfInt)
+                            {
+                                if (intVal == intId)
+                                {
+                                    boo = false;
+                                    break;
+                                }
+                            }
+
+                            if (boo)
+                            {
+                                collItem.ArrayOfInt.Add(intId);
+                                count++;
+                            }
+                        }
+                    }
+                }
+
+                MessageBox.Show(count.ToString() + LocRM.GetString("_inserted", Thread.CurrentThread.CurrentCulture) + collItem.name);
+                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+            }
+            else
+            {
+                MessageBox.Show(LocRM.GetString("_insertedError", Thread.CurrentThread.CurrentCulture));
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            int count = 0;
+
+            if (CollectionComboBox.SelectedIndex > 0)
+            {
+                string _collectionName = CollectionComboBox.SelectedItem.ToString();
+
+                qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+
+
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    if (row.Selected)
+                    {
+                        if (row.Cells[0].Value != null)
+                        {
+
+                            int intId = Convert.ToInt32(row.Cells[0].Value);
+
+                            // Remove returns false for an id not in the set, yet count still goes
+                            // up, so the message counts selected rows, not ids removed.
+                            collItem.ArrayOfInt.Remove(intId);
+                            count++;
+                        }
+                    }
+                }
+
+                // The set is filtered again after removal so the grid shows only what remains in
+                // it.
+                VerbBindingSource.DataSource = FilterCollection(_collectionName);
+                VerbBindingSource.DataMember = "verb";
+
+                dataGridView1.DataSource = VerbBindingSource;
+
+                SetColl();
+                
+                MessageBox.Show(count.ToString() + LocRM.GetString("_removed", Thread.CurrentThread.CurrentCulture) + collItem.name);
+                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+            }
+            else
+            {
+                MessageBox.Show(LocRM.GetString("_insertedError", Thread.CurrentThread.CurrentCulture));
+            }
+        }
+
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((CheckBox)sender).Checked)
+            {
+                dataGridView1.SelectAll();
+            }
+            else
+            {
+                dataGridView1.ClearSelection();
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(LocRM.GetString("_permanentlyDeleted", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                int countt = 0;
+
+                List<int> _int = new List<int>();
+
+                // Verbs can be deleted only from the full list, so that every selected row is a
+                // real verb.
+                if (CollectionComboBox.SelectedIndex == 0)
+                {
+
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                    {
+                        if (row.Selected && row.Cells[0].Value != null)
+                        {
+                            int intId = Convert.ToInt32(row.Cells[0].Value);
+
+                            _int.Add(intId);
+
+                        }
+                    }
+
+                    // Detaches the grid before verbs leave the list it is bound to; the same list
+                    // is bound again once all removals are done.
+                    VerbBindingSource.DataSource = null;
+
+
+                    // The ids are gathered first and removed afterwards, because removing verbs
+                    // while walking the grid rows would change the rows being walked.
+                    for (int i = 0; i < _int.Count(); i++)
+                    {
+                       
+                        verbCollectionVerb remVerb = _localVerbCollection.verb.Single(a => a.id == _int[i]);
+
+                        _localVerbCollection.verb.Remove(remVerb);
+                        countt++;
+                    }
+
+                    // Index 0 is the "all verbs" entry and matches no set, so only indices from 1
+                    // upward are looked up as sets; each one loses the deleted ids so it names no
+                    // verb that is gone.
+                    for (int j = 0; j < CollectionComboBox.Items.Count; j++)
+                    {
+                        if (j > 0)
+                        {
+                            qCollectionsColl a = _myLocallCollection.coll.Single(b => b.name == CollectionComboBox.Items[j].ToString());
+
+                            foreach (int i in _int)
+                            {
+                                a.ArrayOfInt.Remove(i);
+                            }
+                        }
+                    }
+
+
+                    VerbBindingSource.DataSource = _localVerbCollection;
+                    VerbBindingSource.DataMember = "verb";
+
+                    dataGridView1.DataSource = VerbBindingSource;
+
+                    SetColl();
+
+                    MessageBox.Show(countt.ToString() + LocRM.GetString("_recDeleted", Thread.CurrentThread.CurrentCulture));
+                    toolStripStatusLabel1.Text = _status + _localVerbCollection.verb.Count().ToString();
+
+                    
+                }
+                else
+                {
+                    MessageBox.Show("You must choose '--- select all ---'");
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Clearing DataSource first makes the binding source rebuild itself even when the same
+        /// list is assigned again.
+        /// </summary>
+        public void RefreshVerbs()
+        { 
+            VerbBindingSource.DataSource = null;
+            VerbBindingSource.DataSource = _localVerbCollection;
+            VerbBindingSource.DataMember = "verb";
+
+            dataGridView1.DataSource = VerbBindingSource;
+
+            SetColl();
+
+            toolStripStatusLabel1.Text = _status + _localVerbCollection.verb.Count().ToString();
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(LocRM.GetString("_allChanges", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+
+                    // New verbs carry id 0 and get numbers above the current highest. With ids 3,
+                    // 7, 0, 0 the two new verbs become 8 and 9. Max throws on an empty verb list.
+                    int i = _localVerbCollection.verb.Max(a => a.id);
+
+                    foreach (verbCollectionVerb _verb in _localVerbCollection.verb)
+                    {
+                        if (_verb.id == 0)
+                        {
+                            _verb.id = Convert.ToInt32(++i);
+                        }
+                    }
+
+
+
+                    // Sets are written before verbs; the parent reloads from these files only
+                    // after both are closed.
+                    XmlSerializer x = new XmlSerializer(typeof(qCollections));
+
+                    // The folder must already exist, or StreamWriter throws before the directory
+                    // check below runs.
+                    TextWriter writer = new StreamWriter(Path.Combine(Environment.GetFolderPath(
+                        Environment.SpecialFolder.Personal), "Werbs&WordsData\\VerbsTestData",
+                        "Collections.xml"));
+
+                    x.Serialize(writer, _myLocallCollection);
+
+                    writer.Close();
+
+
+                    string path = Path.Combine(Environment.GetFolderPath(
+                        Environment.SpecialFolder.Personal), "Werbs&WordsData\\VerbsTestData", "IrregularVerbs.xml");
+
+                    XmlSerializer _x = new XmlSerializer(typeof(verbCollection));
+                    TextWriter _writer = new StreamWriter(path);
+                    _x.Serialize(_writer, _localVerbCollection);
+                    _writer.Close();
+
+                    //reload questionCollections
+
+                    if (_myParent.CreateDataFilesDir())
+                    {
+                        _myParent.LoadXmlQestions();
+
+                        _myParent.LoadQuestionCollections();
+                    }
+                    else
+                    {
+                        MessageBox.Show(LocRM.GetString("_dirError", Thread.CurrentThread.CurrentCulture));
+                    }
+
+                Close();
+            }
+        }
+
+        private void SetColl()
+        {
+        }
+
+        private void button6_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(LocRM.GetString("_colectionDelete", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                if (EditComboBox.SelectedIndex > 0)
+                {
+                    string _collectionName = EditComboBox.SelectedItem.ToString();
+
+                    qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+
+                    // The combo boxes are refilled from coll, which sets index 0 in both and shows
+                    // the full list again.
+                    _myLocallCollection.coll.Remove(collItem);
+
+                    CollectionComboBox.Items.Clear();
+                    EditComboBox.Items.Clear();
+
+                    LoadLocalCollections();
+
+                    _localVerbCollection = _myParent.MyVerbCollection;
+
+                    VerbBindingSource.DataSource = _localVerbCollection;
+                    VerbBindingSource.DataMember = "verb";
+
+                    dataGridView1.DataSource = VerbBindingSource;
+
+                    button3.Enabled = true;
+                    button2.Enabled = false;
+
+                    toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+
+                    SetColl();
+
+
+                    dataGridView1.AllowUserToAddRows = true;
+                }
+                else
+                {
+                    MessageBox.Show(LocRM.GetString("_insertedError", Thread.CurrentThread.CurrentCulture));
+                }
+            }
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+                InsertVerbForm _NewForm = new InsertVerbForm(this);
+                _NewForm.ShowDialog();
+
+                // Called after the dialog closes so the count includes any verb it added.
+                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+
+            
+        }
+
+        private void button8_Click(object sender, EventArgs e)
+        {
+                AddCollForm _NewForm = new AddCollForm(null, this);
+                _NewForm.ShowDialog();
+        }
+
+        private void button9_Click(object sender, EventArgs e)
+        {
+            // This always opens the Slovak help file, whatever language is chosen.
+            Help.ShowHelp(this, (helpPath + "\\Help_SK\\VW_SK_HELP.chm"), HelpNavigator.Topic, (@"edit_v.htm"));
+        }
+
+        private void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                verbCollection _verbColl = null;
+
+                // Re-filters from the set's stored ids so that sorting begins from the current set
+                // members, not from what the grid shows.
+                if (CollectionComboBox.SelectedIndex != 0)
+                {
+                    _verbColl = FilterCollection(CollectionComboBox.SelectedItem.ToString());
+                }
+                else
+                {
+                    _verbColl = _localVerbCollection;
+                }
+
+                string _myString = "";
+
+                DataGridViewColumn newColumn = dataGridView1.Columns[e.ColumnIndex];
+
+                // The direction flips on every header click, whatever the column, so clicking a
+                // new column may sort it descending first. The field starts at its default, which
+                // is not Ascending, so the first click sorts descending.
+                if (directionToSort == SortOrder.Ascending)
+                {
+                    _myString = newColumn.DataPropertyName;
+                    
+                    
+                    dataGridView1.DataSource = null;
+                    VerbBindingSource.DataSource = null;
+                    
+                    // Each case must match a column's DataPropertyName; a column with no case,
+                    // such as id, is bound to nothing and the grid comes back empty.
+                    switch (_myString)
+                    {
+                        case "infinitive":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.infinitive);
+                            break;
+                        case "pastParticiple":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticiple);
+                            break;
+                        case "pastParticipleAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticipleAlt);
+                            break;
+                        case "pronInf":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronInf);
+                            break;
+                        case "pronPp":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPp);
+                            break;
+                        case "pronPpAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPpAlt);
+                            break;
+                        case "pronSP":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSP);
+                            break;
+                        case "pronSpAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSpAlt);
+                            break;
+                        case "simplePast":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePast);
+                            break;
+                        case "simplePastAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePastAlt);
+                            break;
+                        case "translation": 
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.translation);
+                            break;
+                    }
+
+                    dataGridView1.DataSource = VerbBindingSource;
+
+
+
+                    directionToSort = SortOrder.Descending;
+                    
+                    newColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
+                }
+                else
+                {
+                    _myString = newColumn.DataPropertyName;
+
+                    dataGridView1.DataSource = null;
+                    VerbBindingSource.DataSource = null;
+                    
+                    switch (_myString)
+                    {
+                        case "infinitive":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.infinitive);
+                            break;
+                        case "pastParticiple":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticiple);
+                            break;
+                        case "pastParticipleAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticipleAlt);
+                            break;
+                        case "pronInf":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronInf);
+                            break;
+                        case "pronPp":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPp);
+                            break;
+                        case "pronPpAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPpAlt);
+                            break;
+                        case "pronSP":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSP);
+                            break;
+                        case "pronSpAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSpAlt);
+                            break;
+                        case "simplePast":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePast);
+                            break;
+                        case "simplePastAlt":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePastAlt);
+                            break;
+                        case "translation":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.translation);
+                            break;
+                    }
+
+                    dataGridView1.DataSource = VerbBindingSource;
+
+                    directionToSort = SortOrder.Ascending;
+
+                    newColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+                }
+
+            }
+        }
+
+    }
+}
