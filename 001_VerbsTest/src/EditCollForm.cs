@@ -609,37 +609,37 @@ namespace VerbsTest
                     switch (_myString)
                     {
                         case "infinitive":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.infinitive);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.infinitive).ToList();
                             break;
                         case "pastParticiple":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticiple);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticiple).ToList();
                             break;
                         case "pastParticipleAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticipleAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pastParticipleAlt).ToList();
                             break;
                         case "pronInf":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronInf);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronInf).ToList();
                             break;
                         case "pronPp":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPp);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPp).ToList();
                             break;
                         case "pronPpAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPpAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronPpAlt).ToList();
                             break;
                         case "pronSP":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSP);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSP).ToList();
                             break;
                         case "pronSpAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSpAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.pronSpAlt).ToList();
                             break;
                         case "simplePast":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePast);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePast).ToList();
                             break;
                         case "simplePastAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePastAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.simplePastAlt).ToList();
                             break;
                         case "translation": 
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.translation);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.translation).ToList();
                             break;
                     }
 
@@ -661,37 +661,37 @@ namespace VerbsTest
                     switch (_myString)
                     {
                         case "infinitive":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.infinitive);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.infinitive).ToList();
                             break;
                         case "pastParticiple":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticiple);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticiple).ToList();
                             break;
                         case "pastParticipleAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticipleAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pastParticipleAlt).ToList();
                             break;
                         case "pronInf":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronInf);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronInf).ToList();
                             break;
                         case "pronPp":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPp);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPp).ToList();
                             break;
                         case "pronPpAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPpAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronPpAlt).ToList();
                             break;
                         case "pronSP":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSP);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSP).ToList();
                             break;
                         case "pronSpAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSpAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.pronSpAlt).ToList();
                             break;
                         case "simplePast":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePast);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePast).ToList();
                             break;
                         case "simplePastAlt":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePastAlt);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.simplePastAlt).ToList();
                             break;
                         case "translation":
-                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.translation);
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.translation).ToList();
                             break;
                     }
 

@@ -162,7 +162,7 @@ namespace WordsExcercise
 
 
             if (linqCollection.Count() > 0)
-                bindingSource1.DataSource = linqCollection;
+                bindingSource1.DataSource = linqCollection.ToList();
             else bindingSource1.DataSource = _zeroCollection.expresionsCol;
             dataGridView1.DataSource = bindingSource1;
             toolStripStatusLabel1.Text = _status + dataGridView1.RowCount.ToString();
@@ -192,7 +192,7 @@ namespace WordsExcercise
                 var linqCollection = (from a in _tempCollection.expresionsCol
                                       orderby a.text
                                       select a);
-                bindingSource1.DataSource = linqCollection;
+                bindingSource1.DataSource = linqCollection.ToList();
                 dataGridView1.DataSource = bindingSource1;
             }
             if (searchComboBox.SelectedIndex == 1)
@@ -221,7 +221,7 @@ namespace WordsExcercise
                    orderby a.translation
                     select a);
 
-                bindingSource1.DataSource = linqCollection;
+                bindingSource1.DataSource = linqCollection.ToList();
                 dataGridView1.DataSource = bindingSource1;
             }
 
@@ -272,7 +272,7 @@ namespace WordsExcercise
 
                 if (linqCollection.Count() > 0)
                 {
-                    bindingSource1.DataSource = linqCollection;
+                    bindingSource1.DataSource = linqCollection.ToList();
                     dataGridView1.DataSource = bindingSource1;
                     toolStripStatusLabel1.Text = _status + dataGridView1.RowCount.ToString();
                 }
@@ -295,7 +295,7 @@ namespace WordsExcercise
 
                 if (linqCollection.Count() > 0)
                 {
-                    bindingSource1.DataSource = linqCollection;
+                    bindingSource1.DataSource = linqCollection.ToList();
                     dataGridView1.DataSource = bindingSource1;
                     toolStripStatusLabel1.Text = _status + dataGridView1.RowCount.ToString();
                 }

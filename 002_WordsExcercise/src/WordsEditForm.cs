@@ -513,16 +513,16 @@ namespace WordsExcercise
                             // Sorting binds the grid to a sorted copy of the sequence; the
                             // underlying list keeps its order, so Save writes entries in their
                             // original order.
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.text);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.text).ToList();
                             break;
                         case "translation":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.translation);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.translation).ToList();
                             break;
                         case "fail":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.fail);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.fail).ToList();
                             break;
                         case "expressionHint":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.expressionHint);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.expressionHint).ToList();
                             break;
                         // For columns not named here, such as id or important, the binding source
                         // stays null and the grid shows no rows until another header is clicked.
@@ -542,16 +542,16 @@ namespace WordsExcercise
                     switch (callumnName)
                     {
                         case "text":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.text);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.text).ToList();
                             break;
                         case "translation":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.translation);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.translation).ToList();
                             break;
                         case "fail":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.fail);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.fail).ToList();
                             break;
                         case "expressionHint":
-                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.expressionHint);
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.expressionHint).ToList();
                             break;
                         default:
                             break;

@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace VerbsTest
+{
+    /// <summary>
+    /// The main window: it keeps the verbs and the verb sets that the editor works on.
+    /// </summary>
+    public class Form1 : Form
+    {
+        verbCollection _myVerbCollection;
+        qCollections _myCollection;
+
+        public verbCollection MyVerbCollection
+        {
+            get { return _myVerbCollection; }
+            set { _myVerbCollection = value; }
+        }
+
+        public qCollections MyCollection
+        {
+            get { return _myCollection; }
+            set { _myCollection = value; }
+        }
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            if (CreateDataFilesDir())
+            {
+                LoadXmlQestions();
+                LoadQuestionCollections();
+            }
+            else
+            {
+                MessageBox.Show("I can not find the data directory of this application.");
+            }
+        }
+
+        /// <summary>
+        /// On the first run, creates the data folder under Documents and copies IrregularVerbs.xml
+        /// and Collections.xml from the Backup folder in the working directory. Files that already
+        /// exist are never overwritten. Returns false if any step throws.
+        /// </summary>
+        public bool CreateDataFilesDir()
+        {
+            bool Success = true;
+
+            try
+            {
+                string userdSDirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\VerbsTestData");
+
+                if (!Directory.Exists(userdSDirPath))
+                {
+                    Directory.CreateDirectory(userdSDirPath);
+
+                    string backupDirPath = Path.Combine(Directory.GetCurrentDirectory(), "Backup");
+
+                    foreach (string xmlFileName in new string[] { "IrregularVerbs.xml", "Collections.xml" })
+                    {
+                        if (!File.Exists(Path.Combine(userdSDirPath, xmlFileName)))
+                        {
+                            File.Copy(Path.Combine(backupDirPath, xmlFileName), Path.Combine(userdSDirPath, xmlFileName));
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                Success = false;
+            }
+
+            return Success;
+        }
+
+        public void LoadXmlQestions()
+        {
+            _myVerbCollection = (verbCollection)LoadXml(typeof(verbCollection), "IrregularVerbs.xml");
+        }
+
+        public void LoadQuestionCollections()
+        {
+            _myCollection = (qCollections)LoadXml(typeof(qCollections), "Collections.xml");
+        }
+
+        private object LoadXml(Type type, string fileName)
+        {
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\VerbsTestData", fileName);
+
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+            {
+                return new XmlSerializer(type).Deserialize(fs);
+            }
+        }
+
+        private void verbsEditorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EditCollForm form = new EditCollForm(this);
+            form.ShowDialog();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.verbsEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // fileToolStripMenuItem
+            // 
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.verbsEditorToolStripMenuItem,
+            this.exitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // verbsEditorToolStripMenuItem
+            // 
+            this.verbsEditorToolStripMenuItem.Name = "verbsEditorToolStripMenuItem";
+            this.verbsEditorToolStripMenuItem.Text = "&Verbs editor";
+            this.verbsEditorToolStripMenuItem.Click += new System.EventHandler(this.verbsEditorToolStripMenuItem_Click);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // Form1
+            // 
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form1";
+            this.Text = "Verbs Test";
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem verbsEditorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+    }
+}
