@@ -420,9 +420,9 @@ namespace WordsExcercise
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.idColumn,
-            this.IdAncestorColumn,
             this.textColumn,
             this.translationColumn,
+            this.IdAncestorColumn,
             this.pathColumn,
             this.hitnColumn,
             this.problemColumn,

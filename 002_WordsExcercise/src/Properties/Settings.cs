@@ -14,6 +14,19 @@ namespace WordsExcercise.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that was never read as an empty value, which the next start reads
+        /// instead of the default, so every setting is read before the save.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                object value = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("en")]
         public string ApLang
