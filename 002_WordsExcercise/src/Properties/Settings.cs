@@ -15,14 +15,14 @@ namespace WordsExcercise.Properties
         }
 
         /// <summary>
-        /// Mono writes a setting that was never read as an empty value, which the next start reads
-        /// instead of the default, so every setting is read before the save.
+        /// Mono writes a setting that still holds its default as an empty value, which the next
+        /// start reads instead of the default, so every value is set before the save.
         /// </summary>
         public override void Save()
         {
             foreach (SettingsProperty property in Properties)
             {
-                object value = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
             base.Save();
         }
@@ -44,7 +44,7 @@ namespace WordsExcercise.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("600")]
+        [DefaultSettingValue("560")]
         public string FormHeight
         {
             get { return (string)this["FormHeight"]; }

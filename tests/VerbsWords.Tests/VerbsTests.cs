@@ -1,0 +1,156 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VerbsTest;
+using Xunit;
+
+namespace VerbsWords.Tests
+{
+    public class VerbsTests : UiTest
+    {
+        /// <summary>
+        /// Starts the program, opens the verbs editor from the File menu and runs the action in it.
+        /// </summary>
+        Form1 InEditor(System.Action<EditCollForm> act, bool close = true)
+        {
+            var form = Start(new Form1());
+            OnDialog<EditCollForm>(editor =>
+            {
+                act(editor);
+                if (close)
+                {
+                    Click(editor, "button5");
+                }
+            });
+            Click(form, "verbsEditorToolStripMenuItem");
+            return form;
+        }
+
+        static void SelectVerbs(EditCollForm editor, params int[] ids)
+        {
+            foreach (DataGridViewRow row in Field<DataGridView>(editor, "dataGridView1").Rows)
+            {
+                row.Selected = ids.Contains((int)row.Cells[0].Value);
+            }
+        }
+
+        static qCollectionsColl Set(Form1 form, string name)
+        {
+            return form.MyCollection.coll.Single(c => c.name == name);
+        }
+
+        [Fact]
+        public void FirstStartCopiesAndLoadsTheVerbsAndTheSets()
+        {
+            var form = Start(new Form1());
+
+            Assert.True(File.Exists(Path.Combine(VerbsData, "IrregularVerbs.xml")));
+            Assert.True(File.Exists(Path.Combine(VerbsData, "Collections.xml")));
+            Assert.Equal(10, form.MyVerbCollection.verb.Count);
+            Assert.Equal(new[] { "Basic verbs", "Two forms" }, form.MyCollection.coll.Select(c => c.name));
+        }
+
+        [Fact]
+        public void SelectedVerbsAreAddedToTheChosenSetOnce()
+        {
+            var messages = AnswerMessages(DialogResult.OK);
+            var form = InEditor(editor =>
+            {
+                Select(Field<ComboBox>(editor, "EditComboBox"), "Two forms");
+                SelectVerbs(editor, 1, 2, 3);
+                Click(editor, "button1");
+            });
+
+            Assert.Equal(new[] { "2 verbs added to the set Two forms" }, messages);
+            Assert.Equal(new[] { 1, 2, 3, 4, 7, 8 }, Set(form, "Two forms").ArrayOfInt.OrderBy(i => i));
+        }
+
+        [Fact]
+        public void VerbsRemovedFromAShownSetLeaveItAndTheGrid()
+        {
+            AnswerMessages(DialogResult.OK);
+            int shown = -1;
+            var form = InEditor(editor =>
+            {
+                Select(Field<ComboBox>(editor, "CollectionComboBox"), "Basic verbs");
+                SelectVerbs(editor, 5);
+                Click(editor, "button2");
+                shown = Field<DataGridView>(editor, "dataGridView1").Rows.Count;
+            });
+
+            Assert.Equal(3, shown);
+            Assert.Equal(new[] { 1, 6, 9 }, Set(form, "Basic verbs").ArrayOfInt);
+        }
+
+        [Fact]
+        public void DeletedVerbLeavesTheListAndEverySet()
+        {
+            var messages = AnswerMessages(DialogResult.Yes);
+            var form = InEditor(editor =>
+            {
+                SelectVerbs(editor, 1, 3);
+                Click(editor, "button3");
+            });
+
+            Assert.Equal("2 verbs deleted.", messages.Last());
+            Assert.DoesNotContain(form.MyVerbCollection.verb, v => v.id == 1 || v.id == 3);
+            Assert.Equal(new[] { 5, 6, 9 }, Set(form, "Basic verbs").ArrayOfInt);
+            Assert.Equal(new[] { 4, 7, 8 }, Set(form, "Two forms").ArrayOfInt);
+        }
+
+        [Fact]
+        public void NewVerbGetsTheNextIdWhenSavedAndTheMainWindowReloads()
+        {
+            AnswerMessages(DialogResult.Yes);
+            var form = InEditor(editor =>
+            {
+                OnDialog<InsertVerbForm>(insert =>
+                {
+                    var boxes = Field<TextBox[]>(insert, "_boxes");
+                    string[] values = { "swim", "swɪm", "swam", "swæm", "swam", "swæm", "swum", "swʌm", "swum", "swʌm", "plávať" };
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        boxes[i].Text = values[i];
+                    }
+                    Click(insert, "button1");
+                });
+                Click(editor, "button7");
+                Assert.Equal(11, Field<DataGridView>(editor, "dataGridView1").Rows.Count);
+                Click(editor, "button4");
+            }, false);
+
+            var saved = ReadXml<verbCollection>(VerbsData, "IrregularVerbs.xml").verb.Single(v => v.infinitive == "swim");
+            Assert.Equal(11, saved.id);
+            Assert.Equal("plávať", saved.translation);
+            Assert.Equal(11, form.MyVerbCollection.verb.Count);
+            Assert.Equal(2, ReadXml<qCollections>(VerbsData, "Collections.xml").coll.Count);
+        }
+
+        [Fact]
+        public void NewSetNeedsAnUnusedNameAndCanBeDeleted()
+        {
+            var messages = AnswerMessages(DialogResult.Yes);
+            string[] sets = null;
+            var form = InEditor(editor =>
+            {
+                OnDialog<AddCollForm>(add =>
+                {
+                    Field<TextBox>(add, "textBox1").Text = "Basic verbs";
+                    Click(add, "button1");
+                    Field<TextBox>(add, "textBox1").Text = "Mine";
+                    Click(add, "button1");
+                });
+                Click(editor, "button8");
+                var target = Field<ComboBox>(editor, "EditComboBox");
+                sets = target.Items.Cast<string>().ToArray();
+
+                Select(target, "Basic verbs");
+                Click(editor, "button6");
+            });
+
+            Assert.Equal("Enter a set name that is not used yet.", messages[0]);
+            Assert.Equal(new[] { "--- select a set ---", "Basic verbs", "Two forms", "Mine" }, sets);
+            Assert.Equal(new[] { "Two forms", "Mine" }, form.MyCollection.coll.Select(c => c.name));
+        }
+    }
+}

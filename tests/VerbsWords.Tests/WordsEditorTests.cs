@@ -1,0 +1,139 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WordsExcercise;
+using Xunit;
+
+namespace VerbsWords.Tests
+{
+    public class WordsEditorTests : UiTest
+    {
+        /// <summary>
+        /// Opens the words editor from the main window on the given dictionary, runs the action in it
+        /// and leaves it with Cancel.
+        /// </summary>
+        void InEditor(string group, string dictionary, System.Action<WordsEditForm> act)
+        {
+            var form = Start(new Form1());
+            OnDialog<WordsEditForm>(editor =>
+            {
+                Select(Field<ComboBox>(editor, "groupsComboBox"), group);
+                var list = Field<ListBox>(editor, "dicListBox");
+                list.SelectedIndex = list.Items.IndexOf(dictionary);
+                act(editor);
+                Click(editor, "button2");
+            });
+            Click(form, "button8");
+        }
+
+        [Fact]
+        public void SavedEditsAndDictionaryHintAreWrittenToTheFile()
+        {
+            InEditor("Home", "kitchen.xml", editor =>
+            {
+                var grid = Field<DataGridView>(editor, "dataGridView1");
+                grid.Rows[0].Cells["translationColumn"].Value = "veľký nôž";
+                Field<RichTextBox>(editor, "DictHintTextBox").Text = "In the kitchen.";
+                Click(editor, "button1");
+            });
+
+            var kitchen = ReadXml<expresionsCollection>(WordsData, "Home", "kitchen.xml");
+            Assert.Equal("In the kitchen.", kitchen.dictionaryHint);
+            Assert.Equal("veľký nôž", kitchen.expresionsCol[0].translation);
+            Assert.Equal(6, kitchen.expresionsCol.Count);
+        }
+
+        [Fact]
+        public void DeletingSelectedWordsTakesThemOutOfTheSavedDictionary()
+        {
+            var messages = AnswerMessages(DialogResult.Yes);
+            InEditor("Travel", "airport.xml", editor =>
+            {
+                var grid = Field<DataGridView>(editor, "dataGridView1");
+                grid.Rows[1].Selected = true;
+                grid.Rows[2].Selected = true;
+                Click(editor, "removeWordButton");
+                Application.DoEvents();
+                Assert.Equal("Words in the dictionary: 4", Field<ToolStripStatusLabel>(editor, "toolStripStatusLabel1").Text);
+                Click(editor, "button1");
+            });
+
+            Assert.Equal(new[] { "Delete the selected words permanently?", "2 words deleted." }, messages);
+            Assert.Equal(new[] { 1, 4, 5, 6 }, ReadXml<expresionsCollection>(WordsData, "Travel", "airport.xml").expresionsCol.Select(w => w.id));
+        }
+
+        [Fact]
+        public void AddItemFormCreatesAGroupAndADictionaryThatCanBeRemovedAgain()
+        {
+            var messages = AnswerMessages(DialogResult.Yes);
+            InEditor("Home", "kitchen.xml", editor =>
+            {
+                OnDialog<AddItemForm>(add =>
+                {
+                    Field<TextBox>(add, "nameTextBox").Text = "Food";
+                    Click(add, "okButton");
+                });
+                Click(editor, "addGroupButton");
+                Assert.Equal("Food", Field<ComboBox>(editor, "groupsComboBox").SelectedItem);
+
+                OnDialog<AddItemForm>(add =>
+                {
+                    Field<TextBox>(add, "nameTextBox").Text = "fruit";
+                    Click(add, "okButton");
+                });
+                Click(editor, "addDictButton");
+                Assert.Equal("fruit.xml", Field<ListBox>(editor, "dicListBox").SelectedItem);
+                Assert.Empty(ReadXml<expresionsCollection>(WordsData, "Food", "fruit.xml").expresionsCol ?? new System.Collections.Generic.List<expresionsCollectionExpression>());
+
+                OnDialog<AddItemForm>(add =>
+                {
+                    Field<TextBox>(add, "nameTextBox").Text = "Food";
+                    Click(add, "okButton");
+                });
+                Click(editor, "addGroupButton");
+
+                Click(editor, "removeDictButton");
+                Assert.False(File.Exists(Path.Combine(WordsData, "Food", "fruit.xml")));
+                Select(Field<ComboBox>(editor, "groupsComboBox"), "Food");
+                Click(editor, "removeGroupButton");
+            });
+
+            Assert.Equal("The group Food already exists", messages[0]);
+            Assert.False(Directory.Exists(Path.Combine(WordsData, "Food")));
+        }
+
+        [Fact]
+        public void SearchFindsWordsByTextOrTranslationAndReportsNone()
+        {
+            var form = Start(new Form1());
+            int found = -1, foundInTranslation = -1;
+            string status = null, textOfTranslation = null;
+            OnDialog<SearchForm>(search =>
+            {
+                var binding = Field<BindingSource>(search, "bindingSource1");
+                Field<ComboBox>(search, "groupsComboBox").SelectedIndex = 0;
+                Field<TextBox>(search, "FindTextBox").Text = "cat";
+                Click(search, "button1");
+                found = binding.Count;
+
+                Field<TextBox>(search, "FindTextBox").Text = "zebra";
+                Click(search, "button1");
+                status = Field<ToolStripStatusLabel>(search, "toolStripStatusLabel1").Text;
+
+                Field<ComboBox>(search, "searchComboBox").SelectedIndex = 1;
+                Field<TextBox>(search, "FindTextBox").Text = "mačka";
+                Click(search, "button1");
+                foundInTranslation = binding.Count;
+                textOfTranslation = ((expresionsCollectionExpression)binding[0]).text;
+                Click(search, "button2");
+            });
+
+            Click(form, "button2");
+
+            Assert.Equal(1, found);
+            Assert.Equal("Words found: 0", status);
+            Assert.Equal(1, foundInTranslation);
+            Assert.Equal("cat", textOfTranslation);
+        }
+    }
+}

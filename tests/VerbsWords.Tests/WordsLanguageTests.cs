@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Windows.Forms;
+using WordsExcercise;
+using Xunit;
+
+namespace VerbsWords.Tests
+{
+    public class WordsLanguageTests : UiTest
+    {
+        [Fact]
+        public void ClosingKeepsLanguageSizeAndModeForTheNextStart()
+        {
+            var form = Start(new Form1());
+            var messages = AnswerMessages(DialogResult.No);
+            Click(form, "slovakToolStripMenuItem");
+            form.Size = new System.Drawing.Size(900, 650);
+            form.TestMode = false;
+
+            form.Close();
+
+            // The next start reads the saved file; a setting never read before the save keeps its default.
+            WordsSettings.Reload();
+            Assert.Equal(new[] { "The language changes after a restart. Restart now?" }, messages);
+            Assert.Equal("sk-SK", WordsSettings["ApLang"]);
+            Assert.Equal("-1", WordsSettings["OutlineX"]);
+            Assert.Equal("False", WordsSettings["TestMode"]);
+            var next = Start(new Form1());
+            Assert.Equal(900, next.Width);
+            Assert.Equal(650, next.Height);
+            Assert.False(next.TestMode);
+        }
+
+        [Fact]
+        public void SlovakLanguageShowsSlovakTextsAndMessages()
+        {
+            WordsSettings["ApLang"] = "sk-SK";
+            var form = Start(new Form1());
+            var messages = AnswerMessages(DialogResult.No);
+
+            Click(form, "button4");
+            Click(form, "englishToolStripMenuItem");
+
+            Assert.Equal("Sprievodca testom", Field<Button>(form, "button1").Text);
+            Assert.Equal("&Jazyk", Field<ToolStripMenuItem>(form, "languageToolStripMenuItem").Text);
+            Assert.StartsWith("Test - slovník: ", Field<GroupBox>(form, "testGroupBox").Text);
+            Assert.Equal(new[] { "Jazyk sa zmení po reštarte. Reštartovať teraz?" }, messages);
+        }
+    }
+}
