@@ -483,7 +483,7 @@ namespace WordsExcercise
         private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewRow r = ((DataGridView)sender).Rows[e.RowIndex];
-            if (r.Cells[0].Value == null && _tempCollection != null)
+            if (r.Cells[0].Value == null)
             {
                 // A new row gets max(id) + 1, e.g. ids 3, 7, 5 give 8; an empty list gives 1. Gaps
                 // left by deleted ids are never reused.
