@@ -10,12 +10,11 @@ namespace VerbsTest
     /// </summary>
     public class AddCollForm : Form
     {
-        Form1 _myMain;
         EditCollForm _myParent;
 
+        // The editor opens this dialog with no main window; the sets are the editor's.
         public AddCollForm(Form1 _main, EditCollForm _parent)
         {
-            _myMain = _main;
             _myParent = _parent;
             InitializeComponent();
         }
