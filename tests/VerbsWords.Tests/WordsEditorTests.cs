@@ -83,7 +83,7 @@ namespace VerbsWords.Tests
                 });
                 Click(editor, "addDictButton");
                 Assert.Equal("fruit.xml", Field<ListBox>(editor, "dicListBox").SelectedItem);
-                Assert.Empty(ReadXml<expresionsCollection>(WordsData, "Food", "fruit.xml").expresionsCol ?? new System.Collections.Generic.List<expresionsCollectionExpression>());
+                Assert.Empty(ReadXml<expresionsCollection>(WordsData, "Food", "fruit.xml").expresionsCol);
 
                 OnDialog<AddItemForm>(add =>
                 {
