@@ -1408,7 +1408,10 @@ namespace WordsExcercise
 
         private void checkErrorsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            OutlineResult();
+            if (_testCollection.expresionsCol != null)
+            {
+                OutlineResult();
+            }
         }
 
         private void button8_Click(object sender, EventArgs e)

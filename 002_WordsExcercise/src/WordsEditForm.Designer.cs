@@ -34,6 +34,7 @@ namespace WordsExcercise
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             this.removeWordButton = new System.Windows.Forms.Button();
+            this.addWordButton = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -138,6 +139,7 @@ namespace WordsExcercise
             this.panel2.Controls.Add(this.button3);
             this.panel2.Controls.Add(this.button2);
             this.panel2.Controls.Add(this.removeWordButton);
+            this.panel2.Controls.Add(this.addWordButton);
             this.panel2.Controls.Add(this.button1);
             this.panel2.Controls.Add(this.statusStrip1);
             resources.ApplyResources(this.panel2, "panel2");
@@ -170,6 +172,13 @@ namespace WordsExcercise
             this.removeWordButton.Name = "removeWordButton";
             this.removeWordButton.UseVisualStyleBackColor = true;
             this.removeWordButton.Click += new System.EventHandler(this.removeWordButton_Click);
+            // 
+            // addWordButton
+            // 
+            resources.ApplyResources(this.addWordButton, "addWordButton");
+            this.addWordButton.Name = "addWordButton";
+            this.addWordButton.UseVisualStyleBackColor = true;
+            this.addWordButton.Click += new System.EventHandler(this.addWordButton_Click);
             // 
             // button1
             // 
@@ -304,6 +313,7 @@ namespace WordsExcercise
         private System.Windows.Forms.Button addGroupButton;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button removeWordButton;
+        private System.Windows.Forms.Button addWordButton;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.BindingSource expresionsCollectionBindingSource;

@@ -90,13 +90,13 @@ namespace WordsExcercise
 
         private void WordsEditForm_Load(object sender, EventArgs e)
         {
+            _status = LocRM.GetString("_statusDic", Thread.CurrentThread.CurrentCulture);
             LoadGroupDictionaries();
             toolTip1.SetToolTip(addGroupButton, LocRM.GetString("_addGroup", Thread.CurrentThread.CurrentCulture));
             toolTip1.SetToolTip(addDictButton, LocRM.GetString("_addDic", Thread.CurrentThread.CurrentCulture));
             toolTip1.SetToolTip(removeDictButton, LocRM.GetString("_removeDic", Thread.CurrentThread.CurrentCulture));
             toolTip1.SetToolTip(removeGroupButton, LocRM.GetString("_removeGroup", Thread.CurrentThread.CurrentCulture));
 
-            _status = LocRM.GetString("_statusDic", Thread.CurrentThread.CurrentCulture);
 
             dataGridView1.AutoGenerateColumns = false;
             // The saved index is used without a range check; an index past the end of the list
@@ -439,6 +439,20 @@ namespace WordsExcercise
 
         private void addWordButton_Click(object sender, EventArgs e)
         {
+            if (dicListBox.SelectedIndex != -1)
+            {
+                // The new word gets the next id by the rule of RowEnter; the user types its text
+                // and translation into the new row.
+                expresionsCollectionExpression word = new expresionsCollectionExpression();
+                word.id = _tempCollection.expresionsCol.Count > 0 ? _tempCollection.expresionsCol.Max(a => a.id) + 1 : 1;
+                _tempCollection.expresionsCol.Add(word);
+                wordsBindingSource.DataSource = null;
+                wordsBindingSource.DataSource = _tempCollection.expresionsCol;
+                dataGridView1.DataSource = wordsBindingSource;
+                toolStripStatusLabel1.Text = _status + _tempCollection.expresionsCol.Count().ToString();
+            }
+            else
+                MessageBox.Show(LocRM.GetString("_selectDic", Thread.CurrentThread.CurrentCulture));
         }
 
         private void removeWordButton_Click(object sender, EventArgs e)
@@ -524,8 +538,12 @@ namespace WordsExcercise
                         case "expressionHint":
                             wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.expressionHint).ToList();
                             break;
-                        // For columns not named here, such as id or important, the binding source
-                        // stays null and the grid shows no rows until another header is clicked.
+                        case "id":
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.id).ToList();
+                            break;
+                        case "important":
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderBy(a => a.important).ToList();
+                            break;
                         default:
                             break;
                     }
@@ -552,6 +570,12 @@ namespace WordsExcercise
                             break;
                         case "expressionHint":
                             wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.expressionHint).ToList();
+                            break;
+                        case "id":
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.id).ToList();
+                            break;
+                        case "important":
+                            wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.important).ToList();
                             break;
                         default:
                             break;

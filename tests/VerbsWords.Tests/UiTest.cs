@@ -146,6 +146,15 @@ namespace VerbsWords.Tests
             }
         }
 
+        /// <summary>
+        /// A left click on the header of the named column, as the grid raises it.
+        /// </summary>
+        protected static void ClickHeader(DataGridView grid, string column)
+        {
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] {
+                new DataGridViewCellMouseEventArgs(grid.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
+
         protected static void Select(ComboBox box, string item)
         {
             box.SelectedIndex = box.Items.IndexOf(item);

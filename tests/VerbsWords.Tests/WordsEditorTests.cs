@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,6 +42,44 @@ namespace VerbsWords.Tests
             Assert.Equal("In the kitchen.", kitchen.dictionaryHint);
             Assert.Equal("veľký nôž", kitchen.expresionsCol[0].translation);
             Assert.Equal(6, kitchen.expresionsCol.Count);
+        }
+
+        [Fact]
+        public void AddedWordGetsTheNextIdAndIsSavedButNeedsADictionary()
+        {
+            var messages = AnswerMessages(DialogResult.OK);
+            InEditor("Travel", "airport.xml", editor =>
+            {
+                var grid = Field<DataGridView>(editor, "dataGridView1");
+                Click(editor, "addWordButton");
+                grid.Rows[6].Cells["textColumn"].Value = "gate";
+                grid.Rows[6].Cells["translationColumn"].Value = "brána";
+                Click(editor, "button1");
+                Select(Field<ComboBox>(editor, "groupsComboBox"), "Home");
+                Click(editor, "addWordButton");
+            });
+
+            Assert.Equal(new[] { "Select a dictionary." }, messages);
+            var gate = ReadXml<expresionsCollection>(WordsData, "Travel", "airport.xml").expresionsCol.Last();
+            Assert.Equal(new object[] { 7, "gate", "brána" }, new object[] { gate.id, gate.text, gate.translation });
+        }
+
+        [Fact]
+        public void SortingByIdKeepsEveryRowInBothDirections()
+        {
+            var ids = new List<int[]>();
+            InEditor("Home", "kitchen.xml", editor =>
+            {
+                var grid = Field<DataGridView>(editor, "dataGridView1");
+                for (int i = 0; i < 2; i++)
+                {
+                    ClickHeader(grid, "id");
+                    ids.Add(grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[0].Value).ToArray());
+                }
+            });
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, ids[0]);
+            Assert.Equal(new[] { 6, 5, 4, 3, 2, 1 }, ids[1]);
         }
 
         [Fact]

@@ -63,6 +63,16 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
+        public void CheckErrorsFromTheMenuBeforeATestOpensNoSummary()
+        {
+            var form = Start(new Form1());
+
+            Click(form, "checkErrorsToolStripMenuItem1");
+
+            Assert.Empty(Application.OpenForms.OfType<SummaryForm>());
+        }
+
+        [Fact]
         public void MarkWithoutAChosenMarkAsksForOne()
         {
             var form = Start(new Form1());
