@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace VerbsTest
@@ -11,11 +13,14 @@ namespace VerbsTest
     public class AddCollForm : Form
     {
         EditCollForm _myParent;
+        ResourceManager LocRM;
 
         // The editor opens this dialog with no main window; the sets are the editor's.
         public AddCollForm(Form1 _main, EditCollForm _parent)
         {
             _myParent = _parent;
+            // Any language other than "en" uses the Slovak resources.
+            LocRM = new ResourceManager((VerbsTest.Properties.Settings.Default.ApLang ?? "en") == "en" ? "VerbsTest.Verbs_EN" : "VerbsTest.Verbs_SK", this.GetType().Assembly);
             InitializeComponent();
         }
 
@@ -25,7 +30,7 @@ namespace VerbsTest
 
             if (_name == "" || _myParent.MyLocallCollection.coll.Exists(a => a.name == _name))
             {
-                MessageBox.Show("Enter a set name that is not used yet.");
+                MessageBox.Show(LocRM.GetString("_setName", Thread.CurrentThread.CurrentCulture));
                 return;
             }
 
@@ -46,6 +51,7 @@ namespace VerbsTest
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddCollForm));
             this.label1 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.button1 = new System.Windows.Forms.Button();
@@ -54,37 +60,27 @@ namespace VerbsTest
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Size = new System.Drawing.Size(80, 17);
-            this.label1.Text = "Set name:";
+            resources.ApplyResources(this.label1, "label1");
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(95, 12);
-            this.textBox1.Size = new System.Drawing.Size(200, 20);
-            this.textBox1.TabIndex = 0;
+            resources.ApplyResources(this.textBox1, "textBox1");
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(125, 45);
-            this.button1.Size = new System.Drawing.Size(80, 25);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "OK";
+            resources.ApplyResources(this.button1, "button1");
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(215, 45);
-            this.button2.Size = new System.Drawing.Size(80, 25);
-            this.button2.TabIndex = 2;
-            this.button2.Text = "Cancel";
+            resources.ApplyResources(this.button2, "button2");
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // AddCollForm
             // 
             this.AcceptButton = this.button1;
             this.CancelButton = this.button2;
-            this.ClientSize = new System.Drawing.Size(310, 82);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.button1);
@@ -94,7 +90,6 @@ namespace VerbsTest
             this.MinimizeBox = false;
             this.Name = "AddCollForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "New verb set";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -99,9 +99,9 @@ namespace VerbsTest
             // parent before they are saved.
             _myLocallCollection = _myParent.MyCollection;
 
-            LoadLocalCollections();
-
             _status = LocRM.GetString("_status", Thread.CurrentThread.CurrentCulture);
+
+            LoadLocalCollections();
 
             toolTip1.SetToolTip(button8, LocRM.GetString("_btn7Tip", Thread.CurrentThread.CurrentCulture));
             
@@ -278,7 +278,7 @@ namespace VerbsTest
                 }
 
                 MessageBox.Show(count.ToString() + LocRM.GetString("_inserted", Thread.CurrentThread.CurrentCulture) + collItem.name);
-                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+                toolStripStatusLabel1.Text = _status + VerbBindingSource.Count.ToString();
             }
             else
             {
@@ -448,7 +448,7 @@ namespace VerbsTest
             if (MessageBox.Show(LocRM.GetString("_allChanges", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
 
-                    // New verbs carry id 0 and get numbers above the current highest. With ids 3,
+                    // Verbs that still carry id 0 get numbers above the current highest. With ids 3,
                     // 7, 0, 0 the two new verbs become 8 and 9. Max throws on an empty verb list.
                     int i = _localVerbCollection.verb.Max(a => a.id);
 
@@ -540,7 +540,7 @@ namespace VerbsTest
                     SetColl();
 
 
-                    dataGridView1.AllowUserToAddRows = true;
+                    dataGridView1.AllowUserToAddRows = false;
                 }
                 else
                 {
@@ -555,7 +555,7 @@ namespace VerbsTest
                 _NewForm.ShowDialog();
 
                 // Called after the dialog closes so the count includes any verb it added.
-                toolStripStatusLabel1.Text = _status + ((verbCollection)VerbBindingSource.DataSource).verb.Count().ToString();
+                toolStripStatusLabel1.Text = _status + VerbBindingSource.Count.ToString();
 
             
         }
@@ -604,10 +604,11 @@ namespace VerbsTest
                     dataGridView1.DataSource = null;
                     VerbBindingSource.DataSource = null;
                     
-                    // Each case must match a column's DataPropertyName; a column with no case,
-                    // such as id, is bound to nothing and the grid comes back empty.
                     switch (_myString)
                     {
+                        case "id":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.id).ToList();
+                            break;
                         case "infinitive":
                             VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.infinitive).ToList();
                             break;
@@ -660,6 +661,9 @@ namespace VerbsTest
                     
                     switch (_myString)
                     {
+                        case "id":
+                            VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.id).ToList();
+                            break;
                         case "infinitive":
                             VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.infinitive).ToList();
                             break;

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -27,6 +29,12 @@ namespace VerbsTest
 
         public Form1()
         {
+            // The saved language chooses the culture before InitializeComponent, as in the editor,
+            // so the localized designer resources load in that language.
+            string _language = VerbsTest.Properties.Settings.Default.ApLang ?? "en";
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(_language);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(_language);
+
             InitializeComponent();
         }
 
@@ -110,19 +118,38 @@ namespace VerbsTest
             this.Close();
         }
 
+        // The editor reads the language each time it opens; the main window follows it at the
+        // next start.
+        private void slovakToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            VerbsTest.Properties.Settings.Default.ApLang = "sk-SK";
+            VerbsTest.Properties.Settings.Default.Save();
+        }
+
+        private void englishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            VerbsTest.Properties.Settings.Default.ApLang = "en";
+            VerbsTest.Properties.Settings.Default.Save();
+        }
+
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.verbsEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.slovakToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
+            this.fileToolStripMenuItem,
+            this.languageToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             // 
             // fileToolStripMenuItem
@@ -131,27 +158,46 @@ namespace VerbsTest
             this.verbsEditorToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Text = "&File";
+            resources.ApplyResources(this.fileToolStripMenuItem, "fileToolStripMenuItem");
             // 
             // verbsEditorToolStripMenuItem
             // 
             this.verbsEditorToolStripMenuItem.Name = "verbsEditorToolStripMenuItem";
-            this.verbsEditorToolStripMenuItem.Text = "&Verbs editor";
+            resources.ApplyResources(this.verbsEditorToolStripMenuItem, "verbsEditorToolStripMenuItem");
             this.verbsEditorToolStripMenuItem.Click += new System.EventHandler(this.verbsEditorToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Text = "E&xit";
+            resources.ApplyResources(this.exitToolStripMenuItem, "exitToolStripMenuItem");
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // languageToolStripMenuItem
+            // 
+            this.languageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.slovakToolStripMenuItem,
+            this.englishToolStripMenuItem});
+            this.languageToolStripMenuItem.Name = "languageToolStripMenuItem";
+            resources.ApplyResources(this.languageToolStripMenuItem, "languageToolStripMenuItem");
+            // 
+            // slovakToolStripMenuItem
+            // 
+            this.slovakToolStripMenuItem.Name = "slovakToolStripMenuItem";
+            resources.ApplyResources(this.slovakToolStripMenuItem, "slovakToolStripMenuItem");
+            this.slovakToolStripMenuItem.Click += new System.EventHandler(this.slovakToolStripMenuItem_Click);
+            // 
+            // englishToolStripMenuItem
+            // 
+            this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
+            resources.ApplyResources(this.englishToolStripMenuItem, "englishToolStripMenuItem");
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // Form1
             // 
-            this.ClientSize = new System.Drawing.Size(480, 320);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
-            this.Text = "Verbs Test";
             this.Load += new System.EventHandler(this.Form1_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
@@ -163,5 +209,8 @@ namespace VerbsTest
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem verbsEditorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem slovakToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
     }
 }

@@ -1,21 +1,18 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VerbsTest
 {
     /// <summary>
-    /// Adds a new verb to the editor's verb list. The verb gets id 0, and the editor's Save gives
-    /// it the next free number.
+    /// Adds a new verb to the editor's verb list. The verb gets the next free number (the highest
+    /// id + 1; 1 for an empty list), so it can go into a set before the editor's Save.
     /// </summary>
     public class InsertVerbForm : Form
     {
         EditCollForm _myParent;
 
         // One box per field of the verb, in the order that button1_Click reads them.
-        static readonly string[] _captions = { "Infinitive:", "Pronunciation:", "Simple past:", "Pronunciation:",
-            "Simple past (alternative):", "Pronunciation:", "Past participle:", "Pronunciation:",
-            "Past participle (alternative):", "Pronunciation:", "Translation:" };
-
         TextBox[] _boxes;
 
         public InsertVerbForm(EditCollForm _parent)
@@ -27,7 +24,7 @@ namespace VerbsTest
         private void button1_Click(object sender, EventArgs e)
         {
             verbCollectionVerb _verb = new verbCollectionVerb();
-            _verb.id = 0;
+            _verb.id = _myParent.LocalVerbCollection.verb.Count > 0 ? _myParent.LocalVerbCollection.verb.Max(a => a.id) + 1 : 1;
             _verb.infinitive = _boxes[0].Text;
             _verb.pronInf = _boxes[1].Text;
             _verb.simplePast = _boxes[2].Text;
@@ -53,46 +50,40 @@ namespace VerbsTest
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InsertVerbForm));
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this._boxes = new System.Windows.Forms.TextBox[_captions.Length];
+            this._boxes = new System.Windows.Forms.TextBox[11];
             this.SuspendLayout();
-            for (int i = 0; i < _captions.Length; i++)
+            // label1..label11 and textBox1..textBox11, one pair per field of the verb
+            for (int i = 0; i < this._boxes.Length; i++)
             {
                 Label label = new System.Windows.Forms.Label();
-                label.Location = new System.Drawing.Point(12, 15 + i * 28);
-                label.Size = new System.Drawing.Size(170, 17);
-                label.Text = _captions[i];
+                label.Name = "label" + (i + 1);
+                resources.ApplyResources(label, label.Name);
                 this.Controls.Add(label);
 
                 this._boxes[i] = new System.Windows.Forms.TextBox();
-                this._boxes[i].Location = new System.Drawing.Point(185, 12 + i * 28);
-                this._boxes[i].Size = new System.Drawing.Size(200, 20);
-                this._boxes[i].TabIndex = i;
+                this._boxes[i].Name = "textBox" + (i + 1);
+                resources.ApplyResources(this._boxes[i], this._boxes[i].Name);
                 this.Controls.Add(this._boxes[i]);
             }
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(215, 325);
-            this.button1.Size = new System.Drawing.Size(80, 25);
-            this.button1.TabIndex = _captions.Length;
-            this.button1.Text = "OK";
+            resources.ApplyResources(this.button1, "button1");
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(305, 325);
-            this.button2.Size = new System.Drawing.Size(80, 25);
-            this.button2.TabIndex = _captions.Length + 1;
-            this.button2.Text = "Cancel";
+            resources.ApplyResources(this.button2, "button2");
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // InsertVerbForm
             // 
             this.AcceptButton = this.button1;
             this.CancelButton = this.button2;
-            this.ClientSize = new System.Drawing.Size(400, 362);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -100,7 +91,6 @@ namespace VerbsTest
             this.MinimizeBox = false;
             this.Name = "InsertVerbForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "New verb";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

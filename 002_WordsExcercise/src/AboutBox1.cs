@@ -1,4 +1,6 @@
 using System.Reflection;
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WordsExcercise
@@ -11,11 +13,14 @@ namespace WordsExcercise
         public AboutBox1()
         {
             InitializeComponent();
-            labelVersion.Text = "Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            // Any language other than "en" uses the Slovak resources.
+            ResourceManager LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
+            labelVersion.Text = LocRM.GetString("_version", Thread.CurrentThread.CurrentCulture) + Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutBox1));
             this.labelProductName = new System.Windows.Forms.Label();
             this.labelVersion = new System.Windows.Forms.Label();
             this.okButton = new System.Windows.Forms.Button();
@@ -23,28 +28,22 @@ namespace WordsExcercise
             // 
             // labelProductName
             // 
-            this.labelProductName.Location = new System.Drawing.Point(12, 15);
-            this.labelProductName.Size = new System.Drawing.Size(270, 17);
-            this.labelProductName.Text = "Verbs & Words - Words Excercise";
+            resources.ApplyResources(this.labelProductName, "labelProductName");
             this.labelProductName.UseMnemonic = false;
             // 
             // labelVersion
             // 
-            this.labelVersion.Location = new System.Drawing.Point(12, 40);
-            this.labelVersion.Size = new System.Drawing.Size(270, 17);
+            resources.ApplyResources(this.labelVersion, "labelVersion");
             // 
             // okButton
             // 
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.okButton.Location = new System.Drawing.Point(202, 70);
-            this.okButton.Size = new System.Drawing.Size(80, 25);
-            this.okButton.TabIndex = 0;
-            this.okButton.Text = "OK";
+            resources.ApplyResources(this.okButton, "okButton");
             // 
             // AboutBox1
             // 
             this.AcceptButton = this.okButton;
-            this.ClientSize = new System.Drawing.Size(294, 107);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.labelProductName);
             this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.okButton);
@@ -53,7 +52,6 @@ namespace WordsExcercise
             this.MinimizeBox = false;
             this.Name = "AboutBox1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "About";
             this.ResumeLayout(false);
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WordsExcercise
@@ -10,13 +12,16 @@ namespace WordsExcercise
     {
         WordsEditForm _myParent;
         string _kind;
+        ResourceManager LocRM;
 
         public AddItemForm(WordsEditForm _parent, string _itemKind)
         {
             _myParent = _parent;
             _kind = _itemKind;
+            // Any language other than "en" uses the Slovak resources.
+            LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
             InitializeComponent();
-            this.Text = (_kind == "group") ? "New group" : "New dictionary";
+            this.Text = LocRM.GetString((_kind == "group") ? "_newGroup" : "_newDic", Thread.CurrentThread.CurrentCulture);
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -40,6 +45,7 @@ namespace WordsExcercise
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddItemForm));
             this.label1 = new System.Windows.Forms.Label();
             this.nameTextBox = new System.Windows.Forms.TextBox();
             this.okButton = new System.Windows.Forms.Button();
@@ -48,37 +54,27 @@ namespace WordsExcercise
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Size = new System.Drawing.Size(60, 17);
-            this.label1.Text = "Name:";
+            resources.ApplyResources(this.label1, "label1");
             // 
             // nameTextBox
             // 
-            this.nameTextBox.Location = new System.Drawing.Point(75, 12);
-            this.nameTextBox.Size = new System.Drawing.Size(220, 20);
-            this.nameTextBox.TabIndex = 0;
+            resources.ApplyResources(this.nameTextBox, "nameTextBox");
             // 
             // okButton
             // 
-            this.okButton.Location = new System.Drawing.Point(125, 45);
-            this.okButton.Size = new System.Drawing.Size(80, 25);
-            this.okButton.TabIndex = 1;
-            this.okButton.Text = "OK";
+            resources.ApplyResources(this.okButton, "okButton");
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(215, 45);
-            this.cancelButton.Size = new System.Drawing.Size(80, 25);
-            this.cancelButton.TabIndex = 2;
-            this.cancelButton.Text = "Cancel";
+            resources.ApplyResources(this.cancelButton, "cancelButton");
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // AddItemForm
             // 
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(310, 82);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.label1);
             this.Controls.Add(this.nameTextBox);
             this.Controls.Add(this.okButton);

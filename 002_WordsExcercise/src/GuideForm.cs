@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WordsExcercise
@@ -11,10 +13,13 @@ namespace WordsExcercise
     public class GuideForm : Form
     {
         Form1 _myParent;
+        ResourceManager LocRM;
 
         public GuideForm(Form1 _parent)
         {
             _myParent = _parent;
+            // Any language other than "en" uses the Slovak resources.
+            LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
             InitializeComponent();
 
             foreach (WordGroup _group in _myParent.DictGroups)
@@ -71,7 +76,7 @@ namespace WordsExcercise
         {
             if (groupComboBox.SelectedIndex < 0 || dictListBox.SelectedIndices.Count == 0)
             {
-                MessageBox.Show("Choose a group and at least one dictionary.");
+                MessageBox.Show(LocRM.GetString("_chooseDic", Thread.CurrentThread.CurrentCulture));
                 return;
             }
 
@@ -109,6 +114,7 @@ namespace WordsExcercise
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GuideForm));
             this.label1 = new System.Windows.Forms.Label();
             this.groupComboBox = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -131,123 +137,83 @@ namespace WordsExcercise
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Size = new System.Drawing.Size(120, 17);
-            this.label1.Text = "Group:";
+            resources.ApplyResources(this.label1, "label1");
             // 
             // groupComboBox
             // 
             this.groupComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.groupComboBox.Location = new System.Drawing.Point(140, 12);
-            this.groupComboBox.Size = new System.Drawing.Size(220, 21);
-            this.groupComboBox.TabIndex = 0;
+            resources.ApplyResources(this.groupComboBox, "groupComboBox");
             this.groupComboBox.SelectedIndexChanged += new System.EventHandler(this.groupComboBox_SelectedIndexChanged);
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(12, 45);
-            this.label2.Size = new System.Drawing.Size(120, 17);
-            this.label2.Text = "Dictionaries:";
+            resources.ApplyResources(this.label2, "label2");
             // 
             // dictListBox
             // 
-            this.dictListBox.Location = new System.Drawing.Point(140, 45);
+            resources.ApplyResources(this.dictListBox, "dictListBox");
             this.dictListBox.SelectionMode = System.Windows.Forms.SelectionMode.MultiSimple;
-            this.dictListBox.Size = new System.Drawing.Size(220, 95);
-            this.dictListBox.TabIndex = 1;
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(12, 155);
-            this.label3.Size = new System.Drawing.Size(120, 17);
-            this.label3.Text = "Questions:";
+            resources.ApplyResources(this.label3, "label3");
             // 
             // countNumericUpDown
             // 
-            this.countNumericUpDown.Location = new System.Drawing.Point(140, 153);
+            resources.ApplyResources(this.countNumericUpDown, "countNumericUpDown");
             this.countNumericUpDown.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.countNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.countNumericUpDown.Size = new System.Drawing.Size(70, 20);
-            this.countNumericUpDown.TabIndex = 2;
             this.countNumericUpDown.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // wholeDicCheckBox
             // 
-            this.wholeDicCheckBox.Location = new System.Drawing.Point(220, 153);
-            this.wholeDicCheckBox.Size = new System.Drawing.Size(150, 20);
-            this.wholeDicCheckBox.TabIndex = 3;
-            this.wholeDicCheckBox.Text = "Whole dictionary";
+            resources.ApplyResources(this.wholeDicCheckBox, "wholeDicCheckBox");
             this.wholeDicCheckBox.CheckedChanged += new System.EventHandler(this.wholeDicCheckBox_CheckedChanged);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(12, 185);
-            this.label4.Size = new System.Drawing.Size(120, 17);
-            this.label4.Text = "Passing rate (%):";
+            resources.ApplyResources(this.label4, "label4");
             // 
             // rateNumericUpDown
             // 
-            this.rateNumericUpDown.Location = new System.Drawing.Point(140, 183);
-            this.rateNumericUpDown.Size = new System.Drawing.Size(70, 20);
-            this.rateNumericUpDown.TabIndex = 4;
+            resources.ApplyResources(this.rateNumericUpDown, "rateNumericUpDown");
             this.rateNumericUpDown.Value = new decimal(new int[] { 70, 0, 0, 0 });
             // 
             // testRadioButton
             // 
-            this.testRadioButton.Location = new System.Drawing.Point(140, 213);
-            this.testRadioButton.Size = new System.Drawing.Size(80, 20);
-            this.testRadioButton.TabIndex = 5;
-            this.testRadioButton.Text = "Test";
+            resources.ApplyResources(this.testRadioButton, "testRadioButton");
             // 
             // practiceRadioButton
             // 
-            this.practiceRadioButton.Location = new System.Drawing.Point(220, 213);
-            this.practiceRadioButton.Size = new System.Drawing.Size(100, 20);
-            this.practiceRadioButton.TabIndex = 6;
-            this.practiceRadioButton.Text = "Practice";
+            resources.ApplyResources(this.practiceRadioButton, "practiceRadioButton");
             // 
             // problemCheckBox
             // 
-            this.problemCheckBox.Location = new System.Drawing.Point(140, 240);
-            this.problemCheckBox.Size = new System.Drawing.Size(220, 20);
-            this.problemCheckBox.TabIndex = 7;
-            this.problemCheckBox.Text = "Only problem words";
+            resources.ApplyResources(this.problemCheckBox, "problemCheckBox");
             // 
             // importantCheckBox
             // 
-            this.importantCheckBox.Location = new System.Drawing.Point(140, 264);
-            this.importantCheckBox.Size = new System.Drawing.Size(220, 20);
-            this.importantCheckBox.TabIndex = 8;
-            this.importantCheckBox.Text = "Only important words";
+            resources.ApplyResources(this.importantCheckBox, "importantCheckBox");
             // 
             // randomCheckBox
             // 
-            this.randomCheckBox.Location = new System.Drawing.Point(140, 288);
-            this.randomCheckBox.Size = new System.Drawing.Size(230, 20);
-            this.randomCheckBox.TabIndex = 9;
-            this.randomCheckBox.Text = "Random words from the whole group";
+            resources.ApplyResources(this.randomCheckBox, "randomCheckBox");
             // 
             // okButton
             // 
-            this.okButton.Location = new System.Drawing.Point(190, 322);
-            this.okButton.Size = new System.Drawing.Size(80, 25);
-            this.okButton.TabIndex = 10;
-            this.okButton.Text = "OK";
+            resources.ApplyResources(this.okButton, "okButton");
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(280, 322);
-            this.cancelButton.Size = new System.Drawing.Size(80, 25);
-            this.cancelButton.TabIndex = 11;
-            this.cancelButton.Text = "Cancel";
+            resources.ApplyResources(this.cancelButton, "cancelButton");
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // GuideForm
             // 
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(380, 360);
+            resources.ApplyResources(this, "$this");
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label1, this.groupComboBox, this.label2, this.dictListBox, this.label3, this.countNumericUpDown,
             this.wholeDicCheckBox, this.label4, this.rateNumericUpDown, this.testRadioButton, this.practiceRadioButton,
@@ -257,7 +223,6 @@ namespace WordsExcercise
             this.MinimizeBox = false;
             this.Name = "GuideForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "New test guide";
             ((System.ComponentModel.ISupportInitialize)(this.countNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rateNumericUpDown)).EndInit();
             this.ResumeLayout(false);

@@ -1,3 +1,5 @@
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WordsExcercise
@@ -8,13 +10,19 @@ namespace WordsExcercise
     /// </summary>
     public class ReportForm : Form
     {
-        static readonly string[] _titles = { "Report", "Report of the test", "Report of the wrong answers", "Report of the words" };
+        static readonly string[] _titles = { "_reportTest", "_reportErrors", "_reportWords" };
 
         public ReportForm(int _kind, expresionsCollection _words)
         {
             InitializeComponent();
 
-            this.Text = (_kind > 0 && _kind < _titles.Length) ? _titles[_kind] : _titles[0];
+            // Any language other than "en" uses the Slovak resources; another kind keeps the
+            // form's own title.
+            ResourceManager LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
+            if (_kind > 0 && _kind <= _titles.Length)
+            {
+                this.Text = LocRM.GetString(_titles[_kind - 1], Thread.CurrentThread.CurrentCulture);
+            }
 
             if (_words != null && _words.expresionsCol != null)
             {
@@ -24,6 +32,7 @@ namespace WordsExcercise
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportForm));
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.textColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.translationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -47,24 +56,21 @@ namespace WordsExcercise
             // textColumn
             // 
             this.textColumn.DataPropertyName = "text";
-            this.textColumn.HeaderText = "Text";
-            this.textColumn.Width = 180;
+            resources.ApplyResources(this.textColumn, "textColumn");
             // 
             // translationColumn
             // 
             this.translationColumn.DataPropertyName = "translation";
-            this.translationColumn.HeaderText = "Translation";
-            this.translationColumn.Width = 180;
+            resources.ApplyResources(this.translationColumn, "translationColumn");
             // 
             // hintColumn
             // 
             this.hintColumn.DataPropertyName = "expressionHint";
-            this.hintColumn.HeaderText = "Hint";
-            this.hintColumn.Width = 220;
+            resources.ApplyResources(this.hintColumn, "hintColumn");
             // 
             // ReportForm
             // 
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.dataGridView1);
             this.Name = "ReportForm";
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -51,17 +51,21 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
-        public void SelectedVerbsAreAddedToTheChosenSetOnce()
+        public void SelectedVerbsAreAddedToTheChosenSetOnceAfterASortById()
         {
             var messages = AnswerMessages(DialogResult.OK);
+            string status = null;
             var form = InEditor(editor =>
             {
+                ClickHeader(Field<DataGridView>(editor, "dataGridView1"), "id");
                 Select(Field<ComboBox>(editor, "EditComboBox"), "Two forms");
                 SelectVerbs(editor, 1, 2, 3);
                 Click(editor, "button1");
+                status = Field<ToolStripStatusLabel>(editor, "toolStripStatusLabel1").Text;
             });
 
             Assert.Equal(new[] { "2 verbs added to the set Two forms" }, messages);
+            Assert.Equal("Verbs shown: 10", status);
             Assert.Equal(new[] { 1, 2, 3, 4, 7, 8 }, Set(form, "Two forms").ArrayOfInt.OrderBy(i => i));
         }
 
@@ -99,7 +103,7 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
-        public void NewVerbGetsTheNextIdWhenSavedAndTheMainWindowReloads()
+        public void NewVerbGetsTheNextIdAndGoesIntoASetBeforeTheSave()
         {
             AnswerMessages(DialogResult.Yes);
             var form = InEditor(editor =>
@@ -116,6 +120,9 @@ namespace VerbsWords.Tests
                 });
                 Click(editor, "button7");
                 Assert.Equal(11, Field<DataGridView>(editor, "dataGridView1").Rows.Count);
+                Select(Field<ComboBox>(editor, "EditComboBox"), "Two forms");
+                SelectVerbs(editor, 11);
+                Click(editor, "button1");
                 Click(editor, "button4");
             }, false);
 
@@ -123,7 +130,33 @@ namespace VerbsWords.Tests
             Assert.Equal(11, saved.id);
             Assert.Equal("plávať", saved.translation);
             Assert.Equal(11, form.MyVerbCollection.verb.Count);
-            Assert.Equal(2, ReadXml<qCollections>(VerbsData, "Collections.xml").coll.Count);
+            Assert.Equal(new[] { 3, 4, 7, 8, 11 }, ReadXml<qCollections>(VerbsData, "Collections.xml").coll.Single(c => c.name == "Two forms").ArrayOfInt);
+
+            int shown = -1;
+            InEditor(editor =>
+            {
+                Select(Field<ComboBox>(editor, "CollectionComboBox"), "Two forms");
+                shown = Field<DataGridView>(editor, "dataGridView1").Rows.Count;
+            });
+            Assert.Equal(5, shown);
+        }
+
+        [Fact]
+        public void SlovakFromTheLanguageMenuReachesTheEditorAndTheNextStart()
+        {
+            string title = null, status = null;
+            Click(Start(new Form1()), "slovakToolStripMenuItem");
+            Settings(typeof(Form1)).Reload();
+            var form = InEditor(editor =>
+            {
+                title = editor.Text;
+                status = Field<ToolStripStatusLabel>(editor, "toolStripStatusLabel1").Text;
+            });
+
+            Assert.Equal("sk-SK", Settings(typeof(Form1))["ApLang"]);
+            Assert.Equal("&Jazyk", Field<ToolStripMenuItem>(form, "languageToolStripMenuItem").Text);
+            Assert.Equal("Editor slovies", title);
+            Assert.Equal("Zobrazené slovesá: 10", status);
         }
 
         [Fact]

@@ -45,5 +45,28 @@ namespace VerbsWords.Tests
             Assert.StartsWith("Test - slovník: ", Field<GroupBox>(form, "testGroupBox").Text);
             Assert.Equal(new[] { "Jazyk sa zmení po reštarte. Reštartovať teraz?" }, messages);
         }
+
+        [Fact]
+        public void GuideShowsSlovakTextsAndMessage()
+        {
+            WordsSettings["ApLang"] = "sk-SK";
+            var form = Start(new Form1());
+            var messages = AnswerMessages(DialogResult.OK);
+            string title = null, label = null;
+            OnDialog<GuideForm>(guide =>
+            {
+                title = guide.Text;
+                label = Field<Label>(guide, "label2").Text;
+                Field<ListBox>(guide, "dictListBox").ClearSelected();
+                Click(guide, "okButton");
+                Click(guide, "cancelButton");
+            });
+
+            Click(form, "button1");
+
+            Assert.Equal("Sprievodca novým testom", title);
+            Assert.Equal("Slovníky:", label);
+            Assert.Equal(new[] { "Vyberte skupinu a aspoň jeden slovník." }, messages);
+        }
     }
 }
