@@ -12,9 +12,14 @@ namespace WordsExcercise
     {
         public AboutBox1()
         {
+            // A missing language setting defaults to English. The thread culture is set before
+            // InitializeComponent, so the form's resources load in the language of the start.
+            string _language = Properties.Settings.Default.ApLang ?? "en";
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_language);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_language);
             InitializeComponent();
             // Any language other than "en" uses the Slovak resources.
-            ResourceManager LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
+            ResourceManager LocRM = new ResourceManager(_language == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
             labelVersion.Text = LocRM.GetString("_version", Thread.CurrentThread.CurrentCulture) + Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 

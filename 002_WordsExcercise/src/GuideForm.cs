@@ -18,8 +18,13 @@ namespace WordsExcercise
         public GuideForm(Form1 _parent)
         {
             _myParent = _parent;
+            // A missing language setting defaults to English. The thread culture is set before
+            // InitializeComponent, so the form's resources load in the language of the start.
+            string _language = Properties.Settings.Default.ApLang ?? "en";
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_language);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_language);
             // Any language other than "en" uses the Slovak resources.
-            LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
+            LocRM = new ResourceManager(_language == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
             InitializeComponent();
 
             foreach (WordGroup _group in _myParent.DictGroups)

@@ -14,11 +14,16 @@ namespace WordsExcercise
 
         public ReportForm(int _kind, expresionsCollection _words)
         {
+            // A missing language setting defaults to English. The thread culture is set before
+            // InitializeComponent, so the form's resources load in the language of the start.
+            string _language = Properties.Settings.Default.ApLang ?? "en";
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_language);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_language);
             InitializeComponent();
 
             // Any language other than "en" uses the Slovak resources; another kind keeps the
             // form's own title.
-            ResourceManager LocRM = new ResourceManager((Properties.Settings.Default.ApLang ?? "en") == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
+            ResourceManager LocRM = new ResourceManager(_language == "en" ? "WordsExcercise.Words_EN" : "WordsExcercise.Words_SK", this.GetType().Assembly);
             if (_kind > 0 && _kind <= _titles.Length)
             {
                 this.Text = LocRM.GetString(_titles[_kind - 1], Thread.CurrentThread.CurrentCulture);

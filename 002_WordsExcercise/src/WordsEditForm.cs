@@ -403,6 +403,11 @@ namespace WordsExcercise
         #region button1 click (OK)  - Save
         private void button1_Click(object sender, EventArgs e)
         {
+            if (dicListBox.SelectedIndex == -1)
+            {
+                MessageBox.Show(LocRM.GetString("_selectDic", Thread.CurrentThread.CurrentCulture));
+                return;
+            }
             // Before saving, every entry's fPath is cleared and idAncestor is reset to -1, so
             // these two fields are never written with values taken over from elsewhere.
             foreach (expresionsCollectionExpression item in _tempCollection.expresionsCol)
@@ -426,8 +431,7 @@ namespace WordsExcercise
             _tempCollection.dictionaryHint = DictHintTextBox.Text;
 
 
-            // The save target is the group and dictionary that were last selected, not necessarily
-            // what the lists show now.
+            // The save target is the dictionary selected in the list, in the group shown.
             string loc = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, _dictName);
 
             XmlSerializer xsCollection = new XmlSerializer(typeof(expresionsCollection));

@@ -65,6 +65,20 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
+        public void SaveAfterAGroupChangeNeedsADictionary()
+        {
+            var messages = AnswerMessages(DialogResult.OK);
+            InEditor("Basics", "animals.xml", editor =>
+            {
+                Select(Field<ComboBox>(editor, "groupsComboBox"), "Home");
+                Click(editor, "button1");
+            });
+
+            Assert.Equal(new[] { "Select a dictionary." }, messages);
+            Assert.False(File.Exists(Path.Combine(WordsData, "Home", "animals.xml")));
+        }
+
+        [Fact]
         public void SortingByIdKeepsEveryRowInBothDirections()
         {
             var ids = new List<int[]>();

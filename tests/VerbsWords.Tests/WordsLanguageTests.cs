@@ -68,5 +68,26 @@ namespace VerbsWords.Tests
             Assert.Equal("Slovníky:", label);
             Assert.Equal(new[] { "Vyberte skupinu a aspoň jeden slovník." }, messages);
         }
+
+        [Fact]
+        public void GuideAfterSlovakAnsweredNoStaysInTheLanguageOfTheStart()
+        {
+            var form = Start(new Form1());
+            var messages = AnswerMessages(DialogResult.No);
+            string title = null;
+            Click(form, "slovakToolStripMenuItem");
+            OnDialog<GuideForm>(guide =>
+            {
+                title = guide.Text;
+                Field<ListBox>(guide, "dictListBox").ClearSelected();
+                Click(guide, "okButton");
+                Click(guide, "cancelButton");
+            });
+
+            Click(form, "button1");
+
+            Assert.Equal("New test guide", title);
+            Assert.Equal("Choose a group and at least one dictionary.", messages.Last());
+        }
     }
 }
