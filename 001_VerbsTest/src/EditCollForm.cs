@@ -336,7 +336,10 @@ namespace VerbsTest
         {
             if (((CheckBox)sender).Checked)
             {
-                dataGridView1.SelectAll();
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    row.Selected = true;
+                }
             }
             else
             {
@@ -449,8 +452,8 @@ namespace VerbsTest
             {
 
                     // Verbs that still carry id 0 get numbers above the current highest. With ids 3,
-                    // 7, 0, 0 the two new verbs become 8 and 9. Max throws on an empty verb list.
-                    int i = _localVerbCollection.verb.Max(a => a.id);
+                    // 7, 0, 0 the two new verbs become 8 and 9. An empty verb list starts from 0.
+                    int i = _localVerbCollection.verb.Count > 0 ? _localVerbCollection.verb.Max(a => a.id) : 0;
 
                     foreach (verbCollectionVerb _verb in _localVerbCollection.verb)
                     {

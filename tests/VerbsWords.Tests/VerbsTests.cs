@@ -103,6 +103,42 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
+        public void SelectAllAddsEveryVerbToTheSetAndClearsAgain()
+        {
+            var messages = AnswerMessages(DialogResult.OK);
+            int selectedAfterUntick = -1;
+            var form = InEditor(editor =>
+            {
+                var selectAll = Field<CheckBox>(editor, "checkBox1");
+                selectAll.Checked = true;
+                Select(Field<ComboBox>(editor, "EditComboBox"), "Basic verbs");
+                Click(editor, "button1");
+                selectAll.Checked = false;
+                selectedAfterUntick = Field<DataGridView>(editor, "dataGridView1").SelectedRows.Count;
+            });
+
+            Assert.Equal(new[] { "6 verbs added to the set Basic verbs" }, messages);
+            Assert.Equal(form.MyVerbCollection.verb.Select(v => v.id).OrderBy(i => i), Set(form, "Basic verbs").ArrayOfInt.OrderBy(i => i));
+            Assert.Equal(0, selectedAfterUntick);
+        }
+
+        [Fact]
+        public void EveryVerbDeletedIsSavedAsAnEmptyList()
+        {
+            AnswerMessages(DialogResult.Yes);
+            var form = InEditor(editor =>
+            {
+                Field<CheckBox>(editor, "checkBox1").Checked = true;
+                Click(editor, "button3");
+                Click(editor, "button4");
+            }, false);
+
+            Assert.Empty(ReadXml<verbCollection>(VerbsData, "IrregularVerbs.xml").verb);
+            Assert.Equal(new[] { "Basic verbs", "Two forms" }, ReadXml<qCollections>(VerbsData, "Collections.xml").coll.Select(c => c.name));
+            Assert.Empty(form.MyVerbCollection.verb);
+        }
+
+        [Fact]
         public void NewVerbGetsTheNextIdAndGoesIntoASetBeforeTheSave()
         {
             AnswerMessages(DialogResult.Yes);
