@@ -352,6 +352,7 @@ namespace WordsExcercise
         /// </summary>
         public void GenerateTest(string _groupName, string _dictName, int _questionCount, int _succes, bool _testMode,bool _onlyProblemWords, bool randomInGroups, bool _onlyImportantWords)
         {
+            FileStream fs = null;
             try
             {
                 string[] fileNames = _dictName.Split(';');
@@ -372,7 +373,7 @@ namespace WordsExcercise
                     if (fileNames.Length == 1)
                     {
                         string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, _dictName);
-                        FileStream fs = new FileStream(path, FileMode.Open);
+                        fs = new FileStream(path, FileMode.Open);
 
                         XmlSerializer xmlSerializer = new XmlSerializer(typeof(expresionsCollection));
 
@@ -399,7 +400,7 @@ namespace WordsExcercise
                         foreach (string file in fileNames)
                         {
                             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, file);
-                            FileStream fs = new FileStream(path, FileMode.Open);
+                            fs = new FileStream(path, FileMode.Open);
 
                             XmlSerializer xmlSerializer = new XmlSerializer(typeof(expresionsCollection));
 
@@ -446,7 +447,7 @@ namespace WordsExcercise
                         Path.GetFileName(file);
                         string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, file);
 
-                        FileStream fs = new FileStream(path, FileMode.Open);
+                        fs = new FileStream(path, FileMode.Open);
 
                         XmlSerializer xmlSerializer = new XmlSerializer(typeof(expresionsCollection));
 
@@ -577,6 +578,7 @@ namespace WordsExcercise
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Close();
                 MessageBox.Show(ex.ToString());
             }
 
@@ -1301,7 +1303,7 @@ namespace WordsExcercise
 
                 int _defaultDictionaryId = 0;
 
-                if (WordsExcercise.Properties.Settings.Default.DefaultDictionaryNumber != null)
+                if (WordsExcercise.Properties.Settings.Default.DefaultDictionaryNumber != null && Convert.ToInt32(WordsExcercise.Properties.Settings.Default.DefaultDictionaryNumber) > -1)
                 {
                     _defaultDictionaryId = Convert.ToInt32(WordsExcercise.Properties.Settings.Default.DefaultDictionaryNumber);
                 }

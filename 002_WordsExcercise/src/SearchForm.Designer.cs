@@ -43,6 +43,8 @@ namespace WordsExcercise
             InitializeComponent();
             _tempCollection = new expresionsCollection();
             _tempCollection.expresionsCol = new System.Collections.Generic.List<expresionsCollectionExpression>();
+            _zeroCollection = new expresionsCollection();
+            _zeroCollection.expresionsCol = new System.Collections.Generic.List<expresionsCollectionExpression>();
         }
          
         
@@ -90,9 +92,15 @@ namespace WordsExcercise
                    string _date = System.IO.Path.GetFileName(_fileName);
                    System.IO.FileStream _fileFS = new System.IO.FileStream(System.IO.Path.Combine(_dirname, _fileName), System.IO.FileMode.Open);
                    XmlSerializer _deSer = new XmlSerializer(typeof(expresionsCollection));
-                   expresionsCollection _collection = (expresionsCollection)_deSer.Deserialize(_fileFS);
-                   _fileFS.Flush();
-                   _fileFS.Close();
+                   expresionsCollection _collection;
+                   try
+                   {
+                       _collection = (expresionsCollection)_deSer.Deserialize(_fileFS);
+                   }
+                   finally
+                   {
+                       _fileFS.Close();
+                   }
 
                    foreach (var _temp in _collection.expresionsCol)
                    {
@@ -110,9 +118,6 @@ namespace WordsExcercise
                    }
                }
            }
-
-           _zeroCollection = new expresionsCollection();
-           _zeroCollection.expresionsCol = new System.Collections.Generic.List<expresionsCollectionExpression>();
         }
 
 

@@ -377,6 +377,7 @@ namespace WordsExcercise
                 int idWord = -1;
                 string file = "";
                 expresionsCollection col = null;
+                FileStream fs = null;
                 try
                 {
                     if (comboBox2.SelectedIndex > -1)
@@ -388,7 +389,7 @@ namespace WordsExcercise
                         {
                             string filePath = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _myGroupName, _dictName);
                             file = filePath;
-                            FileStream fs = new FileStream(filePath, FileMode.Open);
+                            fs = new FileStream(filePath, FileMode.Open);
                             XmlSerializer serializer = new XmlSerializer(typeof(expresionsCollection));
                             expresionsCollection indata = (expresionsCollection)serializer.Deserialize(fs);
                             col = indata;
@@ -516,6 +517,7 @@ namespace WordsExcercise
                 {
                     // col is the last dictionary read before the failure, or still null if none
                     // was read. Dictionaries already saved keep their changes.
+                    if (fs != null) fs.Close();
                     SaveLog(col, "SumaryNoRandom");
 
                     MessageBox.Show("Stack trace:  " + excep.StackTrace + @"Exception message: " + excep.Message + " idWord= " + idWord.ToString() + " Debug path: " + file);
@@ -538,15 +540,18 @@ namespace WordsExcercise
                         string y1 = System.IO.Path.GetFileName(pomFileName);
 
                         string filePath = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _myGroupName, pomFileName);
-                        FileStream fs = new FileStream(filePath, FileMode.Open);
-                        XmlSerializer serializer = new XmlSerializer(typeof(expresionsCollection));
-                        expresionsCollection indata = (expresionsCollection)serializer.Deserialize(fs);
-                        
-                        fs.Flush();
-                        fs.Close();
+                        FileStream fs = null;
+                        expresionsCollection indata = null;
 
                         try
                         {
+                            fs = new FileStream(filePath, FileMode.Open);
+                            XmlSerializer serializer = new XmlSerializer(typeof(expresionsCollection));
+                            indata = (expresionsCollection)serializer.Deserialize(fs);
+
+                            fs.Flush();
+                            fs.Close();
+
                             if (comboBox2.SelectedIndex > -1)
                             {
                                 foreach (Panel p in flowLayoutPanel1.Controls)
@@ -634,8 +639,10 @@ namespace WordsExcercise
                         }
                         catch (Exception excep)
                         {
-                            // A failure in one file is logged and reported, then the loop goes on
-                            // with the next file; files already written keep their changes.
+                            // A failure in one file, reading it included, is logged and reported,
+                            // then the loop goes on with the next file; files already written keep
+                            // their changes.
+                            if (fs != null) fs.Close();
                             SaveLog(indata, "SumaryRandom");
 
                             MessageBox.Show("Stack trace:  " + excep.StackTrace + @"Exception message: " + excep.Message + " idWord= " + idWord.ToString());

@@ -107,15 +107,15 @@ namespace WordsExcercise
             }
             else
             {
-                // With no saved group, the third group is picked, which needs at least three group
-                // folders.
-                groupsComboBox.SelectedIndex = 2;
+                // With no saved group, the third group is picked, or the last one when there are
+                // fewer than three group folders.
+                groupsComboBox.SelectedIndex = Math.Min(2, groupsComboBox.Items.Count - 1);
             }
             if (Properties.Settings.Default.DefaultDictionaryNumber != null && Properties.Settings.Default.DefaultDictionaryNumber != "-1")
             {
                 dicListBox.SelectedIndex = Convert.ToInt32(Properties.Settings.Default.DefaultDictionaryNumber);
             }
-            else
+            else if (dicListBox.Items.Count > 0)
             {
                 dicListBox.SelectedIndex = 0;
             }
@@ -200,12 +200,16 @@ namespace WordsExcercise
                 // items are full file names.
                 FileStream fs = new System.IO.FileStream(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, _dictName), FileMode.Open);
                 XmlSerializer xsCollection = new XmlSerializer(typeof(expresionsCollection));
-                _tempCollection = (expresionsCollection)xsCollection.Deserialize(fs);
-                // OrderBy returns a new sequence and does not reorder the list in place, so this
-                // line leaves expresionsCol in file order.
-                _tempCollection.expresionsCol.OrderBy(a=>a.id);
-                fs.Flush();
-                fs.Close();
+                try
+                {
+                    _tempCollection = (expresionsCollection)xsCollection.Deserialize(fs);
+                }
+                finally
+                {
+                    fs.Close();
+                }
+                // The entries are shown and saved in the order of their ids.
+                _tempCollection.expresionsCol = _tempCollection.expresionsCol.OrderBy(a=>a.id).ToList();
                 // The grid binds to the same list object that Save serializes, so edits in the
                 // grid go straight into _tempCollection.
                 wordsBindingSource.DataSource = _tempCollection.expresionsCol;

@@ -15,12 +15,24 @@ namespace VerbsWords.Tests
         /// </summary>
         void InEditor(string group, string dictionary, System.Action<WordsEditForm> act)
         {
-            var form = Start(new Form1());
-            OnDialog<WordsEditForm>(editor =>
+            InEditor(editor =>
             {
                 Select(Field<ComboBox>(editor, "groupsComboBox"), group);
                 var list = Field<ListBox>(editor, "dicListBox");
                 list.SelectedIndex = list.Items.IndexOf(dictionary);
+                act(editor);
+            });
+        }
+
+        /// <summary>
+        /// Opens the words editor from the main window as it loads itself, runs the action in it and
+        /// leaves it with Cancel.
+        /// </summary>
+        void InEditor(System.Action<WordsEditForm> act)
+        {
+            var form = Start(new Form1());
+            OnDialog<WordsEditForm>(editor =>
+            {
                 act(editor);
                 Click(editor, "button2");
             });
@@ -45,12 +57,13 @@ namespace VerbsWords.Tests
         }
 
         [Fact]
-        public void AddedWordGetsTheNextIdAndIsSavedButNeedsADictionary()
+        public void WordAddedAfterASortGetsTheNextIdAndIsSavedButNeedsADictionary()
         {
             var messages = AnswerMessages(DialogResult.OK);
             InEditor("Travel", "airport.xml", editor =>
             {
                 var grid = Field<DataGridView>(editor, "dataGridView1");
+                ClickHeader(grid, "textColumn");
                 Click(editor, "addWordButton");
                 grid.Rows[6].Cells["textColumn"].Value = "gate";
                 grid.Rows[6].Cells["translationColumn"].Value = "brána";
@@ -76,6 +89,29 @@ namespace VerbsWords.Tests
 
             Assert.Equal(new[] { "Select a dictionary." }, messages);
             Assert.False(File.Exists(Path.Combine(WordsData, "Home", "animals.xml")));
+        }
+
+        [Fact]
+        public void EditorOpensWithNoSavedChoiceOnFewerGroupsOrAGroupWithoutDictionaries()
+        {
+            Start(new Form1());
+            Directory.Delete(Path.Combine(WordsData, "Travel"), true);
+            WordsSettings["DefaultGroupNumber"] = "-1";
+            WordsSettings["DefaultDictionaryNumber"] = "-1";
+            int group = -2, dictionary = -2;
+            InEditor(editor =>
+            {
+                group = Field<ComboBox>(editor, "groupsComboBox").SelectedIndex;
+                dictionary = Field<ListBox>(editor, "dicListBox").SelectedIndex;
+            });
+            Assert.Equal(new[] { 1, 0 }, new[] { group, dictionary });
+
+            Directory.CreateDirectory(Path.Combine(WordsData, "Food"));
+            WordsSettings["DefaultGroupNumber"] = new DirectoryInfo(WordsData).GetDirectories().Select(d => d.Name).ToList().IndexOf("Food").ToString();
+            WordsSettings["DefaultDictionaryNumber"] = "-1";
+            string shown = null;
+            InEditor(editor => shown = (string)Field<ComboBox>(editor, "groupsComboBox").SelectedItem + Field<ListBox>(editor, "dicListBox").Items.Count);
+            Assert.Equal("Food0", shown);
         }
 
         [Fact]
@@ -187,6 +223,28 @@ namespace VerbsWords.Tests
             Assert.Equal("Words found: 0", status);
             Assert.Equal(1, foundInTranslation);
             Assert.Equal("cat", textOfTranslation);
+        }
+
+        [Fact]
+        public void SearchWithNoGroupsFindsNothing()
+        {
+            var form = Start(new Form1());
+            foreach (string group in Directory.GetDirectories(WordsData))
+            {
+                Directory.Delete(group, true);
+            }
+            string status = null;
+            OnDialog<SearchForm>(search =>
+            {
+                Field<TextBox>(search, "FindTextBox").Text = "cat";
+                Click(search, "button1");
+                status = Field<ToolStripStatusLabel>(search, "toolStripStatusLabel1").Text;
+                Click(search, "button2");
+            });
+
+            Click(form, "button2");
+
+            Assert.Equal("Words found: 0", status);
         }
     }
 }

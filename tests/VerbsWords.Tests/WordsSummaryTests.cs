@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WordsExcercise;
@@ -93,10 +94,12 @@ namespace VerbsWords.Tests
             WordsSettings["UseWholeDic"] = "True";
             Click(form, "button4");
             Assert.Equal(12, form._testCollection.expresionsCol.Count);
-            AnswerMessages(DialogResult.OK);
+            File.WriteAllText(Path.Combine(WordsData, "Basics", "broken.xml"), "<expresionsCollection>");
+            var messages = AnswerMessages(DialogResult.OK);
 
             Mark(form, 1, 2);
 
+            Assert.Equal("12 words or sentences marked as 'important word' ", messages.Last());
             Assert.All(ReadXml<expresionsCollection>(WordsData, "Basics", "animals.xml").expresionsCol, w => Assert.True(w.important));
             Assert.All(ReadXml<expresionsCollection>(WordsData, "Basics", "colours.xml").expresionsCol, w => Assert.True(w.important));
         }
