@@ -987,7 +987,8 @@ namespace WordsExcercise
         /// <summary>
         /// Starts a test straight from the saved settings. A non-empty DefaultDictionaries wins
         /// over the group and dictionary indexes. A dictionary index past the end of the group
-        /// falls back to the group's first dictionary.
+        /// falls back to the group's first dictionary; a group with no dictionary gives no name,
+        /// and GenerateTest reports the error.
         /// </summary>
         private void NewQuickTest()
         {
@@ -1055,7 +1056,7 @@ namespace WordsExcercise
             {
                 WordGroup group = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId] : null;
 
-                if (group != null)
+                if (group != null && group.DictNames.Count > 0)
                 {
                     _dictName = (group.DictNames.Count > _defaultDictionaryId) ? group.DictNames[_defaultDictionaryId] : group.DictNames[0];
                 }

@@ -98,6 +98,16 @@ namespace VerbsWords.Tests
             Assert.Equal(6, words.Select(w => w.text).Distinct().Count());
             Assert.All(words, w => Assert.Equal("kitchen.xml", Path.GetFileName(w.fPath)));
             Assert.Equal("Test - dictionary: kitchen  ", Field<GroupBox>(form, "testGroupBox").Text);
+
+            // A saved group that has no dictionary is reported, not a crash.
+            Directory.CreateDirectory(Path.Combine(WordsData, "Food"));
+            var next = Start(new Form1());
+            WordsSettings["DefaultGroupNumber"] = GroupIndex(next, "Food").ToString();
+            WordsSettings["DefaultDictionaryNumber"] = "-1";
+            var messages = AnswerMessages(DialogResult.OK);
+            Click(next, "button4");
+            Application.DoEvents();
+            Assert.Single(messages);
         }
 
         [Fact]
