@@ -21,8 +21,8 @@ namespace WordsExcercise
         ResourceManager SkRM;
 
 
-        private int[] _qCollNubers = null;
-        private int[] _qCollNubersOld = null;
+        private int[] _qCollNumbers = null;
+        private int[] _qCollNumbersOld = null;
         private string _language = "sk-SK";
 
         private string helpPath = "";
@@ -91,7 +91,7 @@ namespace WordsExcercise
             // runs, so the localized designer resources load in that language.
             if(WordsExcercise.Properties.Settings.Default.ApLang != null)
             {
-                _language = WordsExcercise.Properties.Settings.Default.ApLang.ToString();
+                _language = WordsExcercise.Properties.Settings.Default.ApLang;
             }
             else
             {
@@ -101,7 +101,7 @@ namespace WordsExcercise
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_language);
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_language);
             SkRM = new ResourceManager("WordsExcercise.Words_SK", this.GetType().Assembly);
-            EngRM = new ResourceManager("WordsExcercise.Words_EN", this.GetType().Assembly); ;
+            EngRM = new ResourceManager("WordsExcercise.Words_EN", this.GetType().Assembly);
 
             
 
@@ -170,7 +170,7 @@ namespace WordsExcercise
         /// Appends the drawn question indexes as one comma-separated line to log.txt in the desktop
         /// log folder, with a blank line before each entry after the first.
         /// </summary>
-        public void SaveRandom(int[] _qCollNubers)
+        public void SaveRandom(int[] _qCollNumbers)
         {
             string dirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "WordsExcerciseLogData");
             if (!Directory.Exists(dirPath))
@@ -179,12 +179,11 @@ namespace WordsExcercise
             }
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "WordsExcerciseLogData", "log.txt");
             string _qCollString = "";
-            foreach (int number in _qCollNubers)
+            foreach (int number in _qCollNumbers)
             {
                 _qCollString += number.ToString() + ",";
             }
 
-            _qCollNubers.ToString();
             string[] lines = {  _qCollString };
             if (!File.Exists(path))
             {
@@ -379,7 +378,6 @@ namespace WordsExcercise
 
                         eCol = (expresionsCollection)xmlSerializer.Deserialize(fs);
 
-                        var list = eCol.expresionsCol.OrderBy(a => a.id);
                         fs.Flush();
                         fs.Close();
                         
@@ -444,7 +442,6 @@ namespace WordsExcercise
                         if (Path.GetExtension(dictFileName) == ".xml")
                         { 
                         string file = Path.GetFileName(dictFileName);
-                        Path.GetFileName(file);
                         string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _groupName, file);
 
                         fs = new FileStream(path, FileMode.Open);
@@ -477,7 +474,6 @@ namespace WordsExcercise
 
                     }
 
-                    var list = eCol.expresionsCol.OrderBy(a => a.id);
 
                 }
 
@@ -514,37 +510,36 @@ namespace WordsExcercise
                 
 
 
-                _qCollNubers = null;
-                _qCollNubers = GetQestionArray(_questionCount, _wordsCount);
+                _qCollNumbers = GetQuestionArray(_questionCount, _wordsCount);
 
                 _testCollection = new expresionsCollection();
                 _testCollection.dictionaryHint = eCol.dictionaryHint;
                 _testCollection.expresionsCol = new List<expresionsCollectionExpression>();
                 _testCollection.expresionsCol.Clear();
 
-                // These branches must match the filter chosen above, because _qCollNubers holds
+                // These branches must match the filter chosen above, because _qCollNumbers holds
                 // indexes into that filtered list and not into eCol.
                 if (!_onlyProblemWords && !_onlyImportantWords)
                 {
-                    for (int i = 0; i < _qCollNubers.Length; i++)
+                    for (int i = 0; i < _qCollNumbers.Length; i++)
                     {
-                        expresionsCollectionExpression _expression = eCol.expresionsCol[_qCollNubers[i]];
+                        expresionsCollectionExpression _expression = eCol.expresionsCol[_qCollNumbers[i]];
                         _testCollection.expresionsCol.Add(_expression);
                     }
                 }
                 else if (_onlyProblemWords)
                 {
-                    for (int i = 0; i < _qCollNubers.Length; i++)
+                    for (int i = 0; i < _qCollNumbers.Length; i++)
                     {
-                        expresionsCollectionExpression _expression = _problemWords[_qCollNubers[i]];
+                        expresionsCollectionExpression _expression = _problemWords[_qCollNumbers[i]];
                         _testCollection.expresionsCol.Add(_expression);
                     }
                 }
                 else if (_onlyImportantWords)
                 {
-                    for (int i = 0; i < _qCollNubers.Length; i++)
+                    for (int i = 0; i < _qCollNumbers.Length; i++)
                     {
-                        expresionsCollectionExpression _expression = _importantWords[_qCollNubers[i]];
+                        expresionsCollectionExpression _expression = _importantWords[_qCollNumbers[i]];
                         _testCollection.expresionsCol.Add(_expression);
                     }
                 }
@@ -571,7 +566,7 @@ namespace WordsExcercise
                 TestMode = _testMode;
 
                 // Keeps the drawn order and the pool size of this test.
-                _qCollNubersOld = _qCollNubers;
+                _qCollNumbersOld = _qCollNumbers;
                 _oldDictCount = _wordsCount;
 
                 PrepareInterfaceToNewTest();
@@ -756,12 +751,12 @@ namespace WordsExcercise
                     {
                         // The score is reported over the questions answered so far, not over the
                         // whole test.
-                        CalculateScoore(_qNumber, _errCount, false);
+                        CalculateScore(_qNumber, _errCount, false);
                         Practice();
                     }
                     else
                     {
-                        CalculateScoore(_testCollection.expresionsCol.Count, _errCount, true);
+                        CalculateScore(_testCollection.expresionsCol.Count, _errCount, true);
                         EndOfPractice(false);
                     }
                 }
@@ -782,11 +777,11 @@ namespace WordsExcercise
 
                     if (_testCollection.expresionsCol.Count > _qNumber)
                     {
-                        CalculateScoore(_qNumber, _errCount, false);
+                        CalculateScore(_qNumber, _errCount, false);
                     }
                     else
                     {
-                        CalculateScoore(_testCollection.expresionsCol.Count, _errCount, true);
+                        CalculateScore(_testCollection.expresionsCol.Count, _errCount, true);
                         EndOfPractice(true);
                     }
                 }
@@ -825,7 +820,7 @@ namespace WordsExcercise
         /// gives 75, which passes at the default of 70. With 0 questions the division is by zero
         /// and yields NaN rather than an exception.
         /// </summary>
-        private void CalculateScoore(double _questionsCount, double _errorsCount, bool _endPractice)
+        private void CalculateScore(double _questionsCount, double _errorsCount, bool _endPractice)
         {
             try
             {
@@ -880,7 +875,7 @@ namespace WordsExcercise
         /// Example: 10 questions from 6 words gives 6, and -1 from 40 words gives 40. The returned
         /// values are distinct indexes in [0, pool size).
         /// </summary>
-        private int[] GetQestionArray(int _questionCount, int _dictionaryCount)
+        private int[] GetQuestionArray(int _questionCount, int _dictionaryCount)
         {
             int count = 0;
 
@@ -900,7 +895,7 @@ namespace WordsExcercise
         /// <summary>
         /// Returns count values in [minValue, maxValue). With norepeat the values are distinct and
         /// the loop draws until it finds an unused one, so it ends only when count &lt;= maxValue -
-        /// minValue. GetQestionArray keeps that bound.
+        /// minValue. GetQuestionArray keeps that bound.
         /// </summary>
         int[] GetRandomNumberTest(int count, int minValue, int maxValue, bool norepeat)
         {
@@ -994,7 +989,7 @@ namespace WordsExcercise
         {
 
             int _questionCount = 10;
-            string _gropuName = "";
+            string _groupName = "";
             string _dictName = "";
            
             String[] dict = null;
@@ -1044,7 +1039,7 @@ namespace WordsExcercise
 
             if (WordsExcercise.Properties.Settings.Default.DefaultDictionaries != null && WordsExcercise.Properties.Settings.Default.DefaultDictionaries != "")
             {
-                dict = WordsExcercise.Properties.Settings.Default.DefaultDictionaries.ToString().Split(';');                
+                dict = WordsExcercise.Properties.Settings.Default.DefaultDictionaries.Split(';');                
 
                 for (int i = 0; i < dict.Length; i++)
                 {
@@ -1064,7 +1059,7 @@ namespace WordsExcercise
 
             // A group index past the end falls back to group 0. This still needs at least one
             // group to exist.
-            _gropuName = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId].GroupName : DictGroups[0].GroupName;
+            _groupName = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId].GroupName : DictGroups[0].GroupName;
 
 
             bool onlyProblemWords = false;
@@ -1089,10 +1084,10 @@ namespace WordsExcercise
             }
 
             
-            // -1 tells GetQestionArray to use every word in the pool.
+            // -1 tells GetQuestionArray to use every word in the pool.
             _questionCount = (_useWholeDictionary) ? -1 : _questionCount;
 
-            GenerateTest(_gropuName, _dictName, _questionCount, _succes, _testMode, onlyProblemWords, randomInGroups, onlyImportantWords);
+            GenerateTest(_groupName, _dictName, _questionCount, _succes, _testMode, onlyProblemWords, randomInGroups, onlyImportantWords);
         }
 
 
@@ -1286,7 +1281,7 @@ namespace WordsExcercise
         {
             // The score is counted from _testCollErrors rather than _errCount, so questions that
             // were skipped are included.
-            CalculateScoore(_testCollection.expresionsCol.Count, (from er in _testCollErrors
+            CalculateScore(_testCollection.expresionsCol.Count, (from er in _testCollErrors
                                                                   where er.TestError == false
                                                                   select er).Count(), true);
 
@@ -1310,10 +1305,10 @@ namespace WordsExcercise
                 }
 
 
-                string _gropuName = "";
+                string _groupName = "";
                 string _dictName = "";
 
-                _gropuName = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId].GroupName : DictGroups[0].GroupName;
+                _groupName = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId].GroupName : DictGroups[0].GroupName;
 
                 WordGroup group = (DictGroups.Count > _defaultGroupId) ? DictGroups[_defaultGroupId] : null;
 
@@ -1330,7 +1325,7 @@ namespace WordsExcercise
 
 
 
-                SummaryForm s = new SummaryForm(_testCollection, _testCollErrors, _gropuName, _dictName);
+                SummaryForm s = new SummaryForm(_testCollection, _testCollErrors, _groupName, _dictName);
                 s.ShowDialog();
 
             }
@@ -1357,22 +1352,21 @@ namespace WordsExcercise
                 // The hint box is 18 pixels tall per line. A single line longer than 75 characters
                 // gets room for two lines. Example: two newline characters give 3 lines and a
                 // height of 54.
-                int proxyIndex = 1;
-                string str = _hint;
-                for (int i = 0; i < str.Length; i++)
-                    if (str[i] == '\n') proxyIndex++;
+                int lineCount = 1;
+                for (int i = 0; i < _hint.Length; i++)
+                    if (_hint[i] == '\n') lineCount++;
 
-                if (proxyIndex > 1)
+                if (lineCount > 1)
                 {
-                    hintTextBox.Height = 18 * proxyIndex;
+                    hintTextBox.Height = 18 * lineCount;
                 }
                 else
                 {
-                    if (_hint.Length > 75) proxyIndex++;
+                    if (_hint.Length > 75) lineCount++;
 
-                    if (proxyIndex > 1)
+                    if (lineCount > 1)
                     {
-                        hintTextBox.Height = 18 * proxyIndex;
+                        hintTextBox.Height = 18 * lineCount;
                     }
                     else
                     {

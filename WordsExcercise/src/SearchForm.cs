@@ -31,7 +31,7 @@ namespace WordsExcercise
             helpPath = Application.StartupPath;
             
             if (Properties.Settings.Default.ApLang != null)
-                _language = Properties.Settings.Default.ApLang.ToString();
+                _language = Properties.Settings.Default.ApLang;
             else _language = "en";
 
             Thread.CurrentThread.CurrentCulture = new CultureInfo(_language);
@@ -89,7 +89,6 @@ namespace WordsExcercise
                if (System.IO.Path.GetExtension(_file) == ".xml")
                {
                    string _fileName = System.IO.Path.GetFileName(_file);
-                   string _date = System.IO.Path.GetFileName(_fileName);
                    System.IO.FileStream _fileFS = new System.IO.FileStream(System.IO.Path.Combine(_dirname, _fileName), System.IO.FileMode.Open);
                    XmlSerializer _deSer = new XmlSerializer(typeof(expresionsCollection));
                    expresionsCollection _collection;
@@ -109,7 +108,7 @@ namespace WordsExcercise
                        _tempExpression.idAncestor = _temp.id;
                        _tempExpression.expressionHint = _temp.expressionHint;
                        _tempExpression.fail = _temp.fail;
-                       _tempExpression.fPath = _date;
+                       _tempExpression.fPath = _fileName;
                        _tempExpression.important = _temp.important;
                        _tempExpression.text = _temp.text;
                        _tempExpression.translation = _temp.translation;
@@ -251,7 +250,7 @@ namespace WordsExcercise
             get
             {
                 CreateParams cp = base.CreateParams;
-                cp.Style = cp.Style & (~(int)WS_SYSMENU);
+                cp.Style = cp.Style & ~WS_SYSMENU;
                 return cp;
             }
         }

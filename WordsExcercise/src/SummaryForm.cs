@@ -40,7 +40,7 @@ namespace WordsExcercise
             // A missing language setting defaults to English.
             if(Properties.Settings.Default.ApLang != null)
             {
-                _language = Properties.Settings.Default.ApLang.ToString();
+                _language = Properties.Settings.Default.ApLang;
             }else
             {
                 _language = "en";
@@ -192,10 +192,10 @@ namespace WordsExcercise
                     newPicture.TabStop = false;
                     if (!_testCollErrors[i].TestError)
                     {
-                        newPicture.Image = (System.Drawing.Image)error;
+                        newPicture.Image = error;
                     }else
                     {
-                        newPicture.Image = (System.Drawing.Image)passed;
+                        newPicture.Image = passed;
                     }
                         
                     newPicture.Parent = newPanel;
@@ -205,7 +205,7 @@ namespace WordsExcercise
                     newCheck.Left = newPicture.Left + 30;
                     newCheck.Top = 16;
                     newCheck.Visible = true;
-                    // Tag 1 marks a passed row and 0 a failed one; CheckUnceck selects rows by
+                    // Tag 1 marks a passed row and 0 a failed one; CheckUncheck selects rows by
                     // comparing against this value.
                     if (_testCollErrors[i].TestError)
                     {
@@ -297,7 +297,7 @@ namespace WordsExcercise
         /// negative index unticks all. Every child of flowLayoutPanel1 is cast to Panel, so only
         /// the row panels built in the constructor may be placed there.
         /// </summary>
-        private void CheckUnceck(int _index)
+        private void CheckUncheck(int _index)
         {
             if(_index > -1)
             {
@@ -344,13 +344,13 @@ namespace WordsExcercise
             switch (((ComboBox)sender).SelectedIndex)
             {
                 case 0:
-                    CheckUnceck(-1);
+                    CheckUncheck(-1);
                     break;
                 case 1:
-                    CheckUnceck(0);
+                    CheckUncheck(0);
                     break;
                 case 2:
-                    CheckUnceck(1);
+                    CheckUncheck(1);
                     break;
                 default:
                     break;
@@ -393,7 +393,6 @@ namespace WordsExcercise
                             XmlSerializer serializer = new XmlSerializer(typeof(expresionsCollection));
                             expresionsCollection indata = (expresionsCollection)serializer.Deserialize(fs);
                             col = indata;
-                            var sortedCol = indata.expresionsCol.OrderBy(a => a.id);
                             fs.Flush();
                             fs.Close();
 
@@ -424,7 +423,6 @@ namespace WordsExcercise
                                         {
                                             if (((CheckBox)c).Checked)
                                             {
-                                                int _idVerb = Convert.ToInt32(p.Tag); ;
                                                 idWord = Convert.ToInt32(p.Tag);
                                                 // Action index 0 sets fail, 1 clears fail, 2 sets
                                                 // important, 3 clears important. A checked row whose
@@ -435,33 +433,33 @@ namespace WordsExcercise
                                                 switch (comboBox2.SelectedIndex)
                                                 {
                                                     case 0:
-                                                        if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                        if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                         {
-                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                             changeCount++;
                                                             exp.fail = true;
                                                         }
                                                         break;
                                                     case 1:
-                                                        if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                        if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                         {
-                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                             changeCount++;
                                                             exp.fail = false;
                                                         }
                                                         break;
                                                     case 2:
-                                                        if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                        if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                         {
-                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                             changeCount++;
                                                             exp.important = true;
                                                         }
                                                         break;
                                                     case 3:
-                                                        if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                        if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                         {
-                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                            expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                             changeCount++;
                                                             exp.important = false;
                                                         }
@@ -505,7 +503,7 @@ namespace WordsExcercise
 
                         // The count spans all dictionaries together; the suffix text comes from
                         // the localized resources.
-                        MessageBox.Show(((int)changeCount).ToString() + LocRM.GetString("_ws", Thread.CurrentThread.CurrentCulture) + s1);
+                        MessageBox.Show(changeCount.ToString() + LocRM.GetString("_ws", Thread.CurrentThread.CurrentCulture) + s1);
                     }
                     else
                     {
@@ -530,14 +528,11 @@ namespace WordsExcercise
             if (randomWords)
             {
                 int idWord = -1;
-                expresionsCollection inCol = new expresionsCollection();
-                inCol.expresionsCol = new List<expresionsCollectionExpression>();
                 foreach(string fileName in Directory.GetFiles(System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _myGroupName)))
                 {
                     if (System.IO.Path.GetExtension(fileName) == ".xml")
                     {
                         string pomFileName = System.IO.Path.GetFileName(fileName);
-                        string y1 = System.IO.Path.GetFileName(pomFileName);
 
                         string filePath = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Werbs&WordsData\\WordsExcerciseData", _myGroupName, pomFileName);
                         FileStream fs = null;
@@ -579,38 +574,37 @@ namespace WordsExcercise
                                             {
                                                 if (((CheckBox)c).Checked)
                                                 {
-                                                    int _idVerb = Convert.ToInt32(p.Tag); ;
                                                     idWord = Convert.ToInt32(p.Tag);
                                                     switch (comboBox2.SelectedIndex)
                                                     {
                                                         case 0:
-                                                            if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                            if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                             {
-                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                                 changeCount++;
                                                                 exp.fail = true;
                                                             }
                                                             break;
                                                         case 1:
-                                                            if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                            if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                             {
-                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                                 changeCount++;
                                                                 exp.fail = false;
                                                             }
                                                             break;
                                                         case 2:
-                                                            if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                            if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                             {
-                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                                 changeCount++;
                                                                 exp.important = true;
                                                             }
                                                             break;
                                                         case 3:
-                                                            if (indata.expresionsCol.Exists(a => a.id == _idVerb))
+                                                            if (indata.expresionsCol.Exists(a => a.id == idWord))
                                                             {
-                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == _idVerb);
+                                                                expresionsCollectionExpression exp = indata.expresionsCol.Single(a => a.id == idWord);
                                                                 changeCount++;
                                                                 exp.important = false;
                                                             }
@@ -671,7 +665,7 @@ namespace WordsExcercise
                     }
 
                     // The total spans all files in the group.
-                    MessageBox.Show(((int)changeCount) + " words or sentences" + s1);
+                    MessageBox.Show(changeCount + " words or sentences" + s1);
             }
         }
 

@@ -53,7 +53,7 @@ namespace WordsExcercise
             helpPath=Application.StartupPath;
             if (Properties.Settings.Default.ApLang != null)
             {
-                _language = Properties.Settings.Default.ApLang.ToString();
+                _language = Properties.Settings.Default.ApLang;
             }
             else
             {
@@ -181,8 +181,7 @@ namespace WordsExcercise
                 // The comparison is case-sensitive, so a file ending ".XML" is not listed.
                 if (Path.GetExtension(fItem.Name) == ".xml")
                 {
-                    string nm = Path.GetFileName(fItem.Name);
-                    dicListBox.Items.Add(Path.GetFileName(nm));
+                    dicListBox.Items.Add(Path.GetFileName(fItem.Name));
                 }
             }
 
@@ -253,9 +252,8 @@ namespace WordsExcercise
                 {
                     // Once the list is rebuilt, the new group gets selected, or the first group if
                     // it cannot be found.
-                    int _int = -1;
-                    _int = groupsComboBox.FindStringExact(_grpName);
-                    groupsComboBox.SelectedIndex = _int > -1 ? _int : 0;
+                    int index = groupsComboBox.FindStringExact(_grpName);
+                    groupsComboBox.SelectedIndex = index > -1 ? index : 0;
                 }
                 _groupName = _grpName;
             }
@@ -297,15 +295,13 @@ namespace WordsExcercise
                 }
                 if (groupsComboBox.Items.Count > 0)
                 {
-                    int _int = -1;
-                    _int = groupsComboBox.FindStringExact(_groupName);
-                    groupsComboBox.SelectedIndex = _int > -1 ? _int : 0;
+                    int index = groupsComboBox.FindStringExact(_groupName);
+                    groupsComboBox.SelectedIndex = index > -1 ? index : 0;
                 }
                 if (dicListBox.Items.Count > 0)
                 {
-                    int _int = -1;
-                    _int = dicListBox.FindStringExact(_dictName + ".xml");
-                    dicListBox.SelectedIndex = _int > -1 ? _int : 0;
+                    int index = dicListBox.FindStringExact(_dictName + ".xml");
+                    dicListBox.SelectedIndex = index > -1 ? index : 0;
                 }
             }
             else
@@ -468,7 +464,7 @@ namespace WordsExcercise
             if (MessageBox.Show(LocRM.GetString("_permDelWords", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 int count = 0;
-                List<int> _int = new List<int>();
+                List<int> _ids = new List<int>();
                 foreach (DataGridViewRow r in dataGridView1.Rows)
                 {
                     if (r.Selected)
@@ -478,19 +474,19 @@ namespace WordsExcercise
                             // Column 0 is the id column; rows with no id yet (the new-row
                             // placeholder) are skipped and count as nothing deleted.
                             int delDexId = Convert.ToInt32(r.Cells[0].Value);
-                            _int.Add(delDexId);
+                            _ids.Add(delDexId);
                         }
                     }
                 }
                 // The grid is unbound before entries are removed, so it never reads a list that is
                 // shrinking under it; the list is rebound right after.
                 wordsBindingSource.DataSource = null;
-                for (int i = 0; i < _int.Count(); i++)
+                for (int i = 0; i < _ids.Count(); i++)
                 {
                     // Single throws if no entry or more than one entry carries this id, so ids in
                     // the list must stay unique; RowEnter assigns fresh ids to new rows for this
                     // reason.
-                    expresionsCollectionExpression del = _tempCollection.expresionsCol.Single(a => a.id == _int[i]);
+                    expresionsCollectionExpression del = _tempCollection.expresionsCol.Single(a => a.id == _ids[i]);
                     _tempCollection.expresionsCol.Remove(del);
                     count++;
                 }
@@ -510,7 +506,7 @@ namespace WordsExcercise
                 // A new row gets max(id) + 1, e.g. ids 3, 7, 5 give 8; an empty list gives 1. Gaps
                 // left by deleted ids are never reused.
                 int max = _tempCollection.expresionsCol.Count > 0 ? _tempCollection.expresionsCol.Max(a => a.id) : 0;
-                r.Cells[0].Value = Convert.ToInt32(max = max + 1);
+                r.Cells[0].Value = max + 1;
             }
             
         }
@@ -526,10 +522,10 @@ namespace WordsExcercise
                 // new column can sort it descending first.
                 if (directionToSort == SortOrder.Ascending)
                 {
-                    string callumnName = newColumn.DataPropertyName;
+                    string columnName = newColumn.DataPropertyName;
                     dataGridView1.DataSource = null;
                     wordsBindingSource.DataSource = null;
-                    switch (callumnName)
+                    switch (columnName)
                     {
                         case "text":
                             // Sorting binds the grid to a sorted copy of the sequence; the
@@ -562,10 +558,10 @@ namespace WordsExcercise
                 }
                 else
                 {
-                    string callumnName = newColumn.DataPropertyName;
+                    string columnName = newColumn.DataPropertyName;
                     dataGridView1.DataSource = null;
                     wordsBindingSource.DataSource = null;
-                    switch (callumnName)
+                    switch (columnName)
                     {
                         case "text":
                             wordsBindingSource.DataSource = _tempCollection.expresionsCol.OrderByDescending(a => a.text).ToList();
