@@ -28,7 +28,7 @@ namespace VerbsTest
         {
             string _name = textBox1.Text.Trim();
 
-            if (_name == "" || _myParent.MyLocallCollection.coll.Exists(a => a.name == _name))
+            if (_name == "" || _myParent.MyLocalCollection.coll.Exists(a => a.name == _name))
             {
                 MessageBox.Show(LocRM.GetString("_setName", Thread.CurrentThread.CurrentCulture));
                 return;
@@ -38,7 +38,7 @@ namespace VerbsTest
             _coll.name = _name;
             _coll.ArrayOfInt = new List<int>();
 
-            _myParent.MyLocallCollection.coll.Add(_coll);
+            _myParent.MyLocalCollection.coll.Add(_coll);
             _myParent.LoadLocalCollections();
 
             Close();

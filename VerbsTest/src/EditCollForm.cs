@@ -24,7 +24,7 @@ namespace VerbsTest
         string _status = "Active selection verbs count: ";
         SortOrder directionToSort;
 
-        qCollections _myLocallCollection;
+        qCollections _myLocalCollection;
 
         public verbCollection LocalVerbCollection
         {
@@ -33,10 +33,10 @@ namespace VerbsTest
         }
 
 
-        public qCollections MyLocallCollection
+        public qCollections MyLocalCollection
         {
-            get { return _myLocallCollection; }
-            set { _myLocallCollection = value; }
+            get { return _myLocalCollection; }
+            set { _myLocalCollection = value; }
         }
 
         //button X disabled
@@ -66,7 +66,7 @@ namespace VerbsTest
             // "en" uses the Slovak resources.
             if (VerbsTest.Properties.Settings.Default.ApLang != null)
             {
-                _language = VerbsTest.Properties.Settings.Default.ApLang.ToString();
+                _language = VerbsTest.Properties.Settings.Default.ApLang;
             }
             else
             {
@@ -97,7 +97,7 @@ namespace VerbsTest
 
             // Works on the parent's set object directly, not on a copy, so changes show in the
             // parent before they are saved.
-            _myLocallCollection = _myParent.MyCollection;
+            _myLocalCollection = _myParent.MyCollection;
 
             _status = LocRM.GetString("_status", Thread.CurrentThread.CurrentCulture);
 
@@ -122,7 +122,7 @@ namespace VerbsTest
             CollectionComboBox.Items.Add(LocRM.GetString("_allVerbs", Thread.CurrentThread.CurrentCulture));
             EditComboBox.Items.Add(LocRM.GetString("_selectColl", Thread.CurrentThread.CurrentCulture));
 
-            foreach (qCollectionsColl _coll in _myLocallCollection.coll)
+            foreach (qCollectionsColl _coll in _myLocalCollection.coll)
             {
                 CollectionComboBox.Items.Add(_coll.name);
                 EditComboBox.Items.Add(_coll.name);
@@ -196,7 +196,7 @@ namespace VerbsTest
 
             // Single throws if no set or more than one set has this name, so set names must be
             // unique; the null test below never sees a missing set.
-            qCollectionsColl _activeCollection = _myLocallCollection.coll.Single(a => a.name == _collName);
+            qCollectionsColl _activeCollection = _myLocalCollection.coll.Single(a => a.name == _collName);
 
             _returnCollection.verb = new List<verbCollectionVerb>();
 
@@ -234,7 +234,7 @@ namespace VerbsTest
 
         private void button1_Click(object sender, EventArgs e)
         {
-            bool boo = true;
+            bool notInSet = true;
 
             int count = 0;
 
@@ -243,7 +243,7 @@ namespace VerbsTest
             {
                 string _collectionName = EditComboBox.SelectedItem.ToString();
 
-                qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+                qCollectionsColl collItem = _myLocalCollection.coll.Single(a => a.name == _collectionName);
 
 
                 foreach (DataGridViewRow row in dataGridView1.Rows)
@@ -255,7 +255,7 @@ namespace VerbsTest
 
                             int intId = Convert.ToInt32(row.Cells[0].Value);
 
-                            boo = true;
+                            notInSet = true;
 
                             // An id already in the set is skipped, so the set never holds
                             // duplicates and count covers only verbs actually added.
@@ -263,12 +263,12 @@ namespace VerbsTest
                             {
                                 if (intVal == intId)
                                 {
-                                    boo = false;
+                                    notInSet = false;
                                     break;
                                 }
                             }
 
-                            if (boo)
+                            if (notInSet)
                             {
                                 collItem.ArrayOfInt.Add(intId);
                                 count++;
@@ -294,7 +294,7 @@ namespace VerbsTest
             {
                 string _collectionName = CollectionComboBox.SelectedItem.ToString();
 
-                qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+                qCollectionsColl collItem = _myLocalCollection.coll.Single(a => a.name == _collectionName);
 
 
                 foreach (DataGridViewRow row in dataGridView1.Rows)
@@ -351,9 +351,9 @@ namespace VerbsTest
         {
             if (MessageBox.Show(LocRM.GetString("_permanentlyDeleted", Thread.CurrentThread.CurrentCulture), LocRM.GetString("_warning", Thread.CurrentThread.CurrentCulture), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                int countt = 0;
+                int count = 0;
 
-                List<int> _int = new List<int>();
+                List<int> _ids = new List<int>();
 
                 // Verbs can be deleted only from the full list, so that every selected row is a
                 // real verb.
@@ -366,7 +366,7 @@ namespace VerbsTest
                         {
                             int intId = Convert.ToInt32(row.Cells[0].Value);
 
-                            _int.Add(intId);
+                            _ids.Add(intId);
 
                         }
                     }
@@ -378,13 +378,13 @@ namespace VerbsTest
 
                     // The ids are gathered first and removed afterwards, because removing verbs
                     // while walking the grid rows would change the rows being walked.
-                    for (int i = 0; i < _int.Count(); i++)
+                    for (int i = 0; i < _ids.Count(); i++)
                     {
                        
-                        verbCollectionVerb remVerb = _localVerbCollection.verb.Single(a => a.id == _int[i]);
+                        verbCollectionVerb remVerb = _localVerbCollection.verb.Single(a => a.id == _ids[i]);
 
                         _localVerbCollection.verb.Remove(remVerb);
-                        countt++;
+                        count++;
                     }
 
                     // Index 0 is the "all verbs" entry and matches no set, so only indices from 1
@@ -394,9 +394,9 @@ namespace VerbsTest
                     {
                         if (j > 0)
                         {
-                            qCollectionsColl a = _myLocallCollection.coll.Single(b => b.name == CollectionComboBox.Items[j].ToString());
+                            qCollectionsColl a = _myLocalCollection.coll.Single(b => b.name == CollectionComboBox.Items[j].ToString());
 
-                            foreach (int i in _int)
+                            foreach (int i in _ids)
                             {
                                 a.ArrayOfInt.Remove(i);
                             }
@@ -411,7 +411,7 @@ namespace VerbsTest
 
                     SetColl();
 
-                    MessageBox.Show(countt.ToString() + LocRM.GetString("_recDeleted", Thread.CurrentThread.CurrentCulture));
+                    MessageBox.Show(count.ToString() + LocRM.GetString("_recDeleted", Thread.CurrentThread.CurrentCulture));
                     toolStripStatusLabel1.Text = _status + _localVerbCollection.verb.Count().ToString();
 
                     
@@ -459,7 +459,7 @@ namespace VerbsTest
                     {
                         if (_verb.id == 0)
                         {
-                            _verb.id = Convert.ToInt32(++i);
+                            _verb.id = ++i;
                         }
                     }
 
@@ -475,7 +475,7 @@ namespace VerbsTest
                         Environment.SpecialFolder.Personal), "Werbs&WordsData\\VerbsTestData",
                         "Collections.xml"));
 
-                    x.Serialize(writer, _myLocallCollection);
+                    x.Serialize(writer, _myLocalCollection);
 
                     writer.Close();
 
@@ -492,7 +492,7 @@ namespace VerbsTest
 
                     if (_myParent.CreateDataFilesDir())
                     {
-                        _myParent.LoadXmlQestions();
+                        _myParent.LoadXmlQuestions();
 
                         _myParent.LoadQuestionCollections();
                     }
@@ -517,11 +517,11 @@ namespace VerbsTest
                 {
                     string _collectionName = EditComboBox.SelectedItem.ToString();
 
-                    qCollectionsColl collItem = _myLocallCollection.coll.Single(a => a.name == _collectionName);
+                    qCollectionsColl collItem = _myLocalCollection.coll.Single(a => a.name == _collectionName);
 
                     // The combo boxes are refilled from coll, which sets index 0 in both and shows
                     // the full list again.
-                    _myLocallCollection.coll.Remove(collItem);
+                    _myLocalCollection.coll.Remove(collItem);
 
                     CollectionComboBox.Items.Clear();
                     EditComboBox.Items.Clear();
@@ -592,7 +592,7 @@ namespace VerbsTest
                     _verbColl = _localVerbCollection;
                 }
 
-                string _myString = "";
+                string columnName = "";
 
                 DataGridViewColumn newColumn = dataGridView1.Columns[e.ColumnIndex];
 
@@ -601,13 +601,13 @@ namespace VerbsTest
                 // is not Ascending, so the first click sorts descending.
                 if (directionToSort == SortOrder.Ascending)
                 {
-                    _myString = newColumn.DataPropertyName;
+                    columnName = newColumn.DataPropertyName;
                     
                     
                     dataGridView1.DataSource = null;
                     VerbBindingSource.DataSource = null;
                     
-                    switch (_myString)
+                    switch (columnName)
                     {
                         case "id":
                             VerbBindingSource.DataSource = _verbColl.verb.OrderBy(a => a.id).ToList();
@@ -657,12 +657,12 @@ namespace VerbsTest
                 }
                 else
                 {
-                    _myString = newColumn.DataPropertyName;
+                    columnName = newColumn.DataPropertyName;
 
                     dataGridView1.DataSource = null;
                     VerbBindingSource.DataSource = null;
                     
-                    switch (_myString)
+                    switch (columnName)
                     {
                         case "id":
                             VerbBindingSource.DataSource = _verbColl.verb.OrderByDescending(a => a.id).ToList();

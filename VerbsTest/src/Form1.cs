@@ -42,7 +42,7 @@ namespace VerbsTest
         {
             if (CreateDataFilesDir())
             {
-                LoadXmlQestions();
+                LoadXmlQuestions();
                 LoadQuestionCollections();
             }
             else
@@ -87,7 +87,7 @@ namespace VerbsTest
             return Success;
         }
 
-        public void LoadXmlQestions()
+        public void LoadXmlQuestions()
         {
             _myVerbCollection = (verbCollection)LoadXml(typeof(verbCollection), "IrregularVerbs.xml");
         }
